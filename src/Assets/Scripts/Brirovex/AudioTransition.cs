@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.Audio;
+
+namespace Brirovex
+{
+    public enum AudioTransitionModes
+    {
+        None,
+        Intro,
+        MenuToLevel,
+        LevelToMenu,
+        LevelToLevel,
+    }
+}
