@@ -1,4 +1,3 @@
-using Gley.MasterAudio;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

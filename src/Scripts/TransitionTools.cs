@@ -434,7 +434,7 @@ namespace Brirovex
             }
 
             // after loading, chang audio mode
-            if(audioMode != AudioTransitionModes.NONE)
+            if(audioMode != AudioTransitionModes.None)
             {
                 GameValues.AudioControllerRef.PlayAudio(audioMode);
             }

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-using Obscurus.Fonts.LanguageSupport;
 
 namespace Brirovex
 {
@@ -522,6 +521,462 @@ namespace Brirovex
                     case UserLanguages.Telugu: return "15 పోర్టల్స్";
                     case UserLanguages.Unknown: return "15 Warps";
                     default: return "15 Warps";
+                }
+            }
+
+            public static string Translate_21()//PROMOTIONAL CODE
+            {
+                switch (GameLanguage)
+                {
+                    case UserLanguages.Afrikaans: return "Promosiekode";
+                    case UserLanguages.Arabic: return "رمز ترويجي";
+                    case UserLanguages.Basque: return "Promozio kodea";
+                    case UserLanguages.Belarusian: return "Промакод";
+                    case UserLanguages.Bulgarian: return "Промоционален код";
+                    case UserLanguages.Catalan: return "Codi promocional";
+                    case UserLanguages.Chinese:
+                    case UserLanguages.ChineseSimplified: return "优惠码";
+                    case UserLanguages.ChineseTraditional: return "優惠碼";
+                    case UserLanguages.Czech: return "Propagační kód";
+                    case UserLanguages.Danish: return "Kampagnekode";
+                    case UserLanguages.Dutch: return "Promotiecode";
+                    case UserLanguages.English: return "Promotional Code";
+                    case UserLanguages.Estonian: return "Sooduskood";
+                    case UserLanguages.Finnish: return "Tarjouskoodi";
+                    case UserLanguages.French: return "Code promotionnel";
+                    case UserLanguages.German: return "Aktionscode";
+                    case UserLanguages.Greek: return "Κωδικός προσφοράς";
+                    case UserLanguages.Hebrew: return "קוד הטבה";
+                    case UserLanguages.Hungarian: return "Promóciós kód";
+                    case UserLanguages.Icelandic: return "Afsláttarkóði";
+                    case UserLanguages.Indonesian: return "Kode promo";
+                    case UserLanguages.Italian: return "Codice promozionale";
+                    case UserLanguages.Japanese: return "プロモーションコード";
+                    case UserLanguages.Korean: return "프로모션 코드";
+                    case UserLanguages.Latvian: return "Akcijas kods";
+                    case UserLanguages.Lithuanian: return "Akcijos kodas";
+                    case UserLanguages.Norwegian: return "Kampanjekode";
+                    case UserLanguages.Polish: return "Kod promocyjny";
+                    case UserLanguages.Portuguese: return "Código promocional";
+                    case UserLanguages.Romanian: return "Cod promoțional";
+                    case UserLanguages.Russian: return "Промокод";
+                    case UserLanguages.SerboCroatian: return "Промотивни код";
+                    case UserLanguages.Slovak: return "Propagačný kód";
+                    case UserLanguages.Slovenian: return "Promocijska koda";
+                    case UserLanguages.Spanish: return "Código promocional";
+                    case UserLanguages.Swedish: return "Kampanjkod";
+                    case UserLanguages.Thai: return "รหัสโปรโมชั่น";
+                    case UserLanguages.Turkish: return "Promosyon kodu";
+                    case UserLanguages.Ukrainian: return "Промокод";
+                    case UserLanguages.Vietnamese: return "Mã khuyến mãi";
+                    case UserLanguages.Bengali: return "প্রোমো কোড";
+                    case UserLanguages.Filipino: return "Promo code";
+                    case UserLanguages.Hindi: return "प्रोमो कोड";
+                    case UserLanguages.Malay: return "Kod promosi";
+                    case UserLanguages.Marathi: return "प्रोमो कोड";
+                    case UserLanguages.Persian: return "کد تبلیغاتی";
+                    case UserLanguages.Telugu: return "ప్రోమో కోడ్";
+                    case UserLanguages.Unknown: return "Promotional Code";
+                    default: return "Promotional Code";
+                }
+            }
+
+            public static string Translate_22()//HIGH SCORE
+            {
+                switch (GameLanguage)
+                {
+                    case UserLanguages.Afrikaans: return "Hoogste telling";
+                    case UserLanguages.Arabic: return "أعلى نتيجة";
+                    case UserLanguages.Basque: return "Puntuazio onena";
+                    case UserLanguages.Belarusian: return "Рэкорд";
+                    case UserLanguages.Bulgarian: return "Рекорд";
+                    case UserLanguages.Catalan: return "Puntuació màxima";
+                    case UserLanguages.Chinese:
+                    case UserLanguages.ChineseSimplified: return "最高分";
+                    case UserLanguages.ChineseTraditional: return "最高分";
+                    case UserLanguages.Czech: return "Nejvyšší skóre";
+                    case UserLanguages.Danish: return "Højeste score";
+                    case UserLanguages.Dutch: return "Hoogste score";
+                    case UserLanguages.English: return "High Score";
+                    case UserLanguages.Estonian: return "Parim tulemus";
+                    case UserLanguages.Finnish: return "Ennätys";
+                    case UserLanguages.French: return "Meilleur score";
+                    case UserLanguages.German: return "Highscore";
+                    case UserLanguages.Greek: return "Υψηλότερη βαθμολογία";
+                    case UserLanguages.Hebrew: return "שיא";
+                    case UserLanguages.Hungarian: return "Legjobb pontszám";
+                    case UserLanguages.Icelandic: return "Hæsta stig";
+                    case UserLanguages.Indonesian: return "Skor tertinggi";
+                    case UserLanguages.Italian: return "Punteggio massimo";
+                    case UserLanguages.Japanese: return "ハイスコア";
+                    case UserLanguages.Korean: return "최고 점수";
+                    case UserLanguages.Latvian: return "Labākais rezultāts";
+                    case UserLanguages.Lithuanian: return "Geriausias rezultatas";
+                    case UserLanguages.Norwegian: return "Høyeste poengsum";
+                    case UserLanguages.Polish: return "Najlepszy wynik";
+                    case UserLanguages.Portuguese: return "Recorde";
+                    case UserLanguages.Romanian: return "Scor maxim";
+                    case UserLanguages.Russian: return "Рекорд";
+                    case UserLanguages.SerboCroatian: return "Рекорд";
+                    case UserLanguages.Slovak: return "Najvyššie skóre";
+                    case UserLanguages.Slovenian: return "Najboljši rezultat";
+                    case UserLanguages.Spanish: return "Puntuación máxima";
+                    case UserLanguages.Swedish: return "Högsta poäng";
+                    case UserLanguages.Thai: return "คะแนนสูงสุด";
+                    case UserLanguages.Turkish: return "En yüksek skor";
+                    case UserLanguages.Ukrainian: return "Рекорд";
+                    case UserLanguages.Vietnamese: return "Điểm cao nhất";
+                    case UserLanguages.Bengali: return "সর্বোচ্চ স্কোর";
+                    case UserLanguages.Filipino: return "Pinakamataas na iskor";
+                    case UserLanguages.Hindi: return "उच्चतम स्कोर";
+                    case UserLanguages.Malay: return "Skor tertinggi";
+                    case UserLanguages.Marathi: return "सर्वोच्च गुण";
+                    case UserLanguages.Persian: return "بالاترین امتیاز";
+                    case UserLanguages.Telugu: return "అత్యధిక స్కోరు";
+                    case UserLanguages.Unknown: return "High Score";
+                    default: return "High Score";
+                }
+            }
+
+            public static string Translate_23()//BEST TIME
+            {
+                switch (GameLanguage)
+                {
+                    case UserLanguages.Afrikaans: return "Beste tyd";
+                    case UserLanguages.Arabic: return "أفضل وقت";
+                    case UserLanguages.Basque: return "Denbora onena";
+                    case UserLanguages.Belarusian: return "Лепшы час";
+                    case UserLanguages.Bulgarian: return "Най-добро време";
+                    case UserLanguages.Catalan: return "Millor temps";
+                    case UserLanguages.Chinese:
+                    case UserLanguages.ChineseSimplified: return "最佳时间";
+                    case UserLanguages.ChineseTraditional: return "最佳時間";
+                    case UserLanguages.Czech: return "Nejlepší čas";
+                    case UserLanguages.Danish: return "Bedste tid";
+                    case UserLanguages.Dutch: return "Beste tijd";
+                    case UserLanguages.English: return "Best Time";
+                    case UserLanguages.Estonian: return "Parim aeg";
+                    case UserLanguages.Finnish: return "Paras aika";
+                    case UserLanguages.French: return "Meilleur temps";
+                    case UserLanguages.German: return "Bestzeit";
+                    case UserLanguages.Greek: return "Καλύτερος χρόνος";
+                    case UserLanguages.Hebrew: return "הזמן הטוב ביותר";
+                    case UserLanguages.Hungarian: return "Legjobb idő";
+                    case UserLanguages.Icelandic: return "Besti tími";
+                    case UserLanguages.Indonesian: return "Waktu terbaik";
+                    case UserLanguages.Italian: return "Miglior tempo";
+                    case UserLanguages.Japanese: return "ベストタイム";
+                    case UserLanguages.Korean: return "최고 기록";
+                    case UserLanguages.Latvian: return "Labākais laiks";
+                    case UserLanguages.Lithuanian: return "Geriausias laikas";
+                    case UserLanguages.Norwegian: return "Beste tid";
+                    case UserLanguages.Polish: return "Najlepszy czas";
+                    case UserLanguages.Portuguese: return "Melhor tempo";
+                    case UserLanguages.Romanian: return "Cel mai bun timp";
+                    case UserLanguages.Russian: return "Лучшее время";
+                    case UserLanguages.SerboCroatian: return "Најбоље време";
+                    case UserLanguages.Slovak: return "Najlepší čas";
+                    case UserLanguages.Slovenian: return "Najboljši čas";
+                    case UserLanguages.Spanish: return "Mejor tiempo";
+                    case UserLanguages.Swedish: return "Bästa tid";
+                    case UserLanguages.Thai: return "เวลาที่ดีที่สุด";
+                    case UserLanguages.Turkish: return "En iyi süre";
+                    case UserLanguages.Ukrainian: return "Найкращий час";
+                    case UserLanguages.Vietnamese: return "Thời gian tốt nhất";
+                    case UserLanguages.Bengali: return "সেরা সময়";
+                    case UserLanguages.Filipino: return "Pinakamahusay na oras";
+                    case UserLanguages.Hindi: return "सर्वश्रेष्ठ समय";
+                    case UserLanguages.Malay: return "Masa terbaik";
+                    case UserLanguages.Marathi: return "सर्वोत्तम वेळ";
+                    case UserLanguages.Persian: return "بهترین زمان";
+                    case UserLanguages.Telugu: return "ఉత్తమ సమయం";
+                    case UserLanguages.Unknown: return "Best Time";
+                    default: return "Best Time";
+                }
+            }
+
+            public static string Translate_24()//TIME BONUS
+            {
+                switch (GameLanguage)
+                {
+                    case UserLanguages.Afrikaans: return "Tydbonus";
+                    case UserLanguages.Arabic: return "مكافأة الوقت";
+                    case UserLanguages.Basque: return "Denbora saria";
+                    case UserLanguages.Belarusian: return "Бонус за час";
+                    case UserLanguages.Bulgarian: return "Бонус за време";
+                    case UserLanguages.Catalan: return "Bonificació de temps";
+                    case UserLanguages.Chinese:
+                    case UserLanguages.ChineseSimplified: return "时间奖励";
+                    case UserLanguages.ChineseTraditional: return "時間獎勵";
+                    case UserLanguages.Czech: return "Časový bonus";
+                    case UserLanguages.Danish: return "Tidsbonus";
+                    case UserLanguages.Dutch: return "Tijdbonus";
+                    case UserLanguages.English: return "Time Bonus";
+                    case UserLanguages.Estonian: return "Ajaboonus";
+                    case UserLanguages.Finnish: return "Aikabonus";
+                    case UserLanguages.French: return "Bonus de temps";
+                    case UserLanguages.German: return "Zeitbonus";
+                    case UserLanguages.Greek: return "Μπόνους χρόνου";
+                    case UserLanguages.Hebrew: return "בונוס זמן";
+                    case UserLanguages.Hungarian: return "Időbónusz";
+                    case UserLanguages.Icelandic: return "Tímabónus";
+                    case UserLanguages.Indonesian: return "Bonus waktu";
+                    case UserLanguages.Italian: return "Bonus tempo";
+                    case UserLanguages.Japanese: return "タイムボーナス";
+                    case UserLanguages.Korean: return "시간 보너스";
+                    case UserLanguages.Latvian: return "Laika bonuss";
+                    case UserLanguages.Lithuanian: return "Laiko premija";
+                    case UserLanguages.Norwegian: return "Tidsbonus";
+                    case UserLanguages.Polish: return "Premia czasowa";
+                    case UserLanguages.Portuguese: return "Bônus de tempo";
+                    case UserLanguages.Romanian: return "Bonus de timp";
+                    case UserLanguages.Russian: return "Бонус за время";
+                    case UserLanguages.SerboCroatian: return "Бонус за време";
+                    case UserLanguages.Slovak: return "Časový bonus";
+                    case UserLanguages.Slovenian: return "Časovni bonus";
+                    case UserLanguages.Spanish: return "Bonificación de tiempo";
+                    case UserLanguages.Swedish: return "Tidsbonus";
+                    case UserLanguages.Thai: return "โบนัสเวลา";
+                    case UserLanguages.Turkish: return "Zaman bonusu";
+                    case UserLanguages.Ukrainian: return "Бонус за час";
+                    case UserLanguages.Vietnamese: return "Thưởng thời gian";
+                    case UserLanguages.Bengali: return "সময় বোনাস";
+                    case UserLanguages.Filipino: return "Bonus sa oras";
+                    case UserLanguages.Hindi: return "समय बोनस";
+                    case UserLanguages.Malay: return "Bonus masa";
+                    case UserLanguages.Marathi: return "वेळ बोनस";
+                    case UserLanguages.Persian: return "پاداش زمان";
+                    case UserLanguages.Telugu: return "సమయ బోనస్";
+                    case UserLanguages.Unknown: return "Time Bonus";
+                    default: return "Time Bonus";
+                }
+            }
+
+            public static string Translate_25()//COMING SOON
+            {
+                switch (GameLanguage)
+                {
+                    case UserLanguages.Afrikaans: return "Kom binnekort";
+                    case UserLanguages.Arabic: return "قريبًا";
+                    case UserLanguages.Basque: return "Laster";
+                    case UserLanguages.Belarusian: return "Хутка";
+                    case UserLanguages.Bulgarian: return "Очаквайте скоро";
+                    case UserLanguages.Catalan: return "Properament";
+                    case UserLanguages.Chinese:
+                    case UserLanguages.ChineseSimplified: return "即将推出";
+                    case UserLanguages.ChineseTraditional: return "即將推出";
+                    case UserLanguages.Czech: return "Již brzy";
+                    case UserLanguages.Danish: return "Kommer snart";
+                    case UserLanguages.Dutch: return "Binnenkort";
+                    case UserLanguages.English: return "Coming Soon";
+                    case UserLanguages.Estonian: return "Varsti tulekul";
+                    case UserLanguages.Finnish: return "Tulossa pian";
+                    case UserLanguages.French: return "Bientôt disponible";
+                    case UserLanguages.German: return "Demnächst";
+                    case UserLanguages.Greek: return "Έρχεται σύντομα";
+                    case UserLanguages.Hebrew: return "בקרוב";
+                    case UserLanguages.Hungarian: return "Hamarosan";
+                    case UserLanguages.Icelandic: return "Væntanlegt";
+                    case UserLanguages.Indonesian: return "Segera hadir";
+                    case UserLanguages.Italian: return "Prossimamente";
+                    case UserLanguages.Japanese: return "近日公開";
+                    case UserLanguages.Korean: return "출시 예정";
+                    case UserLanguages.Latvian: return "Drīzumā";
+                    case UserLanguages.Lithuanian: return "Netrukus";
+                    case UserLanguages.Norwegian: return "Kommer snart";
+                    case UserLanguages.Polish: return "Wkrótce";
+                    case UserLanguages.Portuguese: return "Em breve";
+                    case UserLanguages.Romanian: return "În curând";
+                    case UserLanguages.Russian: return "Скоро";
+                    case UserLanguages.SerboCroatian: return "Ускоро";
+                    case UserLanguages.Slovak: return "Už čoskoro";
+                    case UserLanguages.Slovenian: return "Kmalu";
+                    case UserLanguages.Spanish: return "Próximamente";
+                    case UserLanguages.Swedish: return "Kommer snart";
+                    case UserLanguages.Thai: return "เร็วๆ นี้";
+                    case UserLanguages.Turkish: return "Çok yakında";
+                    case UserLanguages.Ukrainian: return "Незабаром";
+                    case UserLanguages.Vietnamese: return "Sắp ra mắt";
+                    case UserLanguages.Bengali: return "শীঘ্রই আসছে";
+                    case UserLanguages.Filipino: return "Malapit na";
+                    case UserLanguages.Hindi: return "जल्द आ रहा है";
+                    case UserLanguages.Malay: return "Akan datang";
+                    case UserLanguages.Marathi: return "लवकरच येत आहे";
+                    case UserLanguages.Persian: return "به زودی";
+                    case UserLanguages.Telugu: return "త్వరలో వస్తుంది";
+                    case UserLanguages.Unknown: return "Coming Soon";
+                    default: return "Coming Soon";
+                }
+            }
+
+            public static string Translate_26()//RATE
+            {
+                switch (GameLanguage)
+                {
+                    case UserLanguages.Afrikaans: return "Gradeer";
+                    case UserLanguages.Arabic: return "قيّم";
+                    case UserLanguages.Basque: return "Baloratu";
+                    case UserLanguages.Belarusian: return "Ацаніць";
+                    case UserLanguages.Bulgarian: return "Оцени";
+                    case UserLanguages.Catalan: return "Valora";
+                    case UserLanguages.Chinese:
+                    case UserLanguages.ChineseSimplified: return "评分";
+                    case UserLanguages.ChineseTraditional: return "評分";
+                    case UserLanguages.Czech: return "Ohodnotit";
+                    case UserLanguages.Danish: return "Bedøm";
+                    case UserLanguages.Dutch: return "Beoordelen";
+                    case UserLanguages.English: return "Rate";
+                    case UserLanguages.Estonian: return "Hinda";
+                    case UserLanguages.Finnish: return "Arvioi";
+                    case UserLanguages.French: return "Évaluer";
+                    case UserLanguages.German: return "Bewerten";
+                    case UserLanguages.Greek: return "Βαθμολογήστε";
+                    case UserLanguages.Hebrew: return "דרג";
+                    case UserLanguages.Hungarian: return "Értékelés";
+                    case UserLanguages.Icelandic: return "Gefa einkunn";
+                    case UserLanguages.Indonesian: return "Beri nilai";
+                    case UserLanguages.Italian: return "Valuta";
+                    case UserLanguages.Japanese: return "評価する";
+                    case UserLanguages.Korean: return "평가하기";
+                    case UserLanguages.Latvian: return "Novērtēt";
+                    case UserLanguages.Lithuanian: return "Įvertinti";
+                    case UserLanguages.Norwegian: return "Vurder";
+                    case UserLanguages.Polish: return "Oceń";
+                    case UserLanguages.Portuguese: return "Avaliar";
+                    case UserLanguages.Romanian: return "Evaluează";
+                    case UserLanguages.Russian: return "Оценить";
+                    case UserLanguages.SerboCroatian: return "Оцени";
+                    case UserLanguages.Slovak: return "Ohodnotiť";
+                    case UserLanguages.Slovenian: return "Oceni";
+                    case UserLanguages.Spanish: return "Valorar";
+                    case UserLanguages.Swedish: return "Betygsätt";
+                    case UserLanguages.Thai: return "ให้คะแนน";
+                    case UserLanguages.Turkish: return "Değerlendir";
+                    case UserLanguages.Ukrainian: return "Оцінити";
+                    case UserLanguages.Vietnamese: return "Đánh giá";
+                    case UserLanguages.Bengali: return "রেটিং দিন";
+                    case UserLanguages.Filipino: return "I-rate";
+                    case UserLanguages.Hindi: return "रेट करें";
+                    case UserLanguages.Malay: return "Nilai";
+                    case UserLanguages.Marathi: return "रेट करा";
+                    case UserLanguages.Persian: return "امتیاز دهید";
+                    case UserLanguages.Telugu: return "రేట్ చేయండి";
+                    case UserLanguages.Unknown: return "Rate";
+                    default: return "Rate";
+                }
+            }
+
+            public static string Translate_27()//RATE OUR GAME
+            {
+                switch (GameLanguage)
+                {
+                    case UserLanguages.Afrikaans: return "Gradeer ons speletjie";
+                    case UserLanguages.Arabic: return "قيّم لعبتنا";
+                    case UserLanguages.Basque: return "Baloratu gure jokoa";
+                    case UserLanguages.Belarusian: return "Ацаніце нашу гульню";
+                    case UserLanguages.Bulgarian: return "Оценете нашата игра";
+                    case UserLanguages.Catalan: return "Valora el nostre joc";
+                    case UserLanguages.Chinese:
+                    case UserLanguages.ChineseSimplified: return "为我们的游戏评分";
+                    case UserLanguages.ChineseTraditional: return "為我們的遊戲評分";
+                    case UserLanguages.Czech: return "Ohodnoťte naši hru";
+                    case UserLanguages.Danish: return "Bedøm vores spil";
+                    case UserLanguages.Dutch: return "Beoordeel ons spel";
+                    case UserLanguages.English: return "Rate Our Game";
+                    case UserLanguages.Estonian: return "Hinda meie mängu";
+                    case UserLanguages.Finnish: return "Arvioi pelimme";
+                    case UserLanguages.French: return "Évaluez notre jeu";
+                    case UserLanguages.German: return "Bewerte unser Spiel";
+                    case UserLanguages.Greek: return "Βαθμολογήστε το παιχνίδι μας";
+                    case UserLanguages.Hebrew: return "דרגו את המשחק שלנו";
+                    case UserLanguages.Hungarian: return "Értékeld a játékunkat";
+                    case UserLanguages.Icelandic: return "Gefðu leiknum okkar einkunn";
+                    case UserLanguages.Indonesian: return "Beri nilai game kami";
+                    case UserLanguages.Italian: return "Valuta il nostro gioco";
+                    case UserLanguages.Japanese: return "ゲームを評価してください";
+                    case UserLanguages.Korean: return "게임을 평가해 주세요";
+                    case UserLanguages.Latvian: return "Novērtējiet mūsu spēli";
+                    case UserLanguages.Lithuanian: return "Įvertinkite mūsų žaidimą";
+                    case UserLanguages.Norwegian: return "Vurder spillet vårt";
+                    case UserLanguages.Polish: return "Oceń naszą grę";
+                    case UserLanguages.Portuguese: return "Avalie nosso jogo";
+                    case UserLanguages.Romanian: return "Evaluează jocul nostru";
+                    case UserLanguages.Russian: return "Оцените нашу игру";
+                    case UserLanguages.SerboCroatian: return "Оцените нашу игру";
+                    case UserLanguages.Slovak: return "Ohodnoťte našu hru";
+                    case UserLanguages.Slovenian: return "Ocenite našo igro";
+                    case UserLanguages.Spanish: return "Valora nuestro juego";
+                    case UserLanguages.Swedish: return "Betygsätt vårt spel";
+                    case UserLanguages.Thai: return "ให้คะแนนเกมของเรา";
+                    case UserLanguages.Turkish: return "Oyunumuzu değerlendirin";
+                    case UserLanguages.Ukrainian: return "Оцініть нашу гру";
+                    case UserLanguages.Vietnamese: return "Đánh giá trò chơi của chúng tôi";
+                    case UserLanguages.Bengali: return "আমাদের গেমটি রেট করুন";
+                    case UserLanguages.Filipino: return "I-rate ang aming laro";
+                    case UserLanguages.Hindi: return "हमारे गेम को रेट करें";
+                    case UserLanguages.Malay: return "Nilai permainan kami";
+                    case UserLanguages.Marathi: return "आमच्या गेमला रेट करा";
+                    case UserLanguages.Persian: return "به بازی ما امتیاز دهید";
+                    case UserLanguages.Telugu: return "మా ఆటను రేట్ చేయండి";
+                    case UserLanguages.Unknown: return "Rate Our Game";
+                    default: return "Rate Our Game";
+                }
+            }
+
+            public static string Translate_28()//SHARE YOUR OPINION WITH THE WORLD
+            {
+                switch (GameLanguage)
+                {
+                    case UserLanguages.Afrikaans: return "Deel jou mening met die wêreld";
+                    case UserLanguages.Arabic: return "شارك رأيك مع العالم";
+                    case UserLanguages.Basque: return "Partekatu zure iritzia munduarekin";
+                    case UserLanguages.Belarusian: return "Падзяліцеся сваім меркаваннем са светам";
+                    case UserLanguages.Bulgarian: return "Споделете мнението си със света";
+                    case UserLanguages.Catalan: return "Comparteix la teva opinió amb el món";
+                    case UserLanguages.Chinese:
+                    case UserLanguages.ChineseSimplified: return "与世界分享您的意见";
+                    case UserLanguages.ChineseTraditional: return "與世界分享您的意見";
+                    case UserLanguages.Czech: return "Sdílejte svůj názor se světem";
+                    case UserLanguages.Danish: return "Del din mening med verden";
+                    case UserLanguages.Dutch: return "Deel je mening met de wereld";
+                    case UserLanguages.English: return "Share your opinion with the world";
+                    case UserLanguages.Estonian: return "Jaga oma arvamust maailmaga";
+                    case UserLanguages.Finnish: return "Jaa mielipiteesi maailman kanssa";
+                    case UserLanguages.French: return "Partagez votre avis avec le monde";
+                    case UserLanguages.German: return "Teile deine Meinung mit der Welt";
+                    case UserLanguages.Greek: return "Μοιραστείτε τη γνώμη σας με τον κόσμο";
+                    case UserLanguages.Hebrew: return "שתפו את דעתכם עם העולם";
+                    case UserLanguages.Hungarian: return "Oszd meg a véleményed a világgal";
+                    case UserLanguages.Icelandic: return "Deildu skoðun þinni með heiminum";
+                    case UserLanguages.Indonesian: return "Bagikan pendapat Anda dengan dunia";
+                    case UserLanguages.Italian: return "Condividi la tua opinione con il mondo";
+                    case UserLanguages.Japanese: return "あなたの意見を世界と共有しましょう";
+                    case UserLanguages.Korean: return "여러분의 의견을 세상과 공유하세요";
+                    case UserLanguages.Latvian: return "Dalieties ar savu viedokli ar pasauli";
+                    case UserLanguages.Lithuanian: return "Pasidalinkite savo nuomone su pasauliu";
+                    case UserLanguages.Norwegian: return "Del din mening med verden";
+                    case UserLanguages.Polish: return "Podziel się swoją opinią ze światem";
+                    case UserLanguages.Portuguese: return "Compartilhe sua opinião com o mundo";
+                    case UserLanguages.Romanian: return "Împărtășește-ți părerea cu lumea";
+                    case UserLanguages.Russian: return "Поделитесь своим мнением с миром";
+                    case UserLanguages.SerboCroatian: return "Поделите своје мишљење са светом";
+                    case UserLanguages.Slovak: return "Podeľte sa o svoj názor so svetom";
+                    case UserLanguages.Slovenian: return "Delite svoje mnenje s svetom";
+                    case UserLanguages.Spanish: return "Comparte tu opinión con el mundo";
+                    case UserLanguages.Swedish: return "Dela din åsikt med världen";
+                    case UserLanguages.Thai: return "แบ่งปันความคิดเห็นของคุณกับโลก";
+                    case UserLanguages.Turkish: return "Fikrinizi dünyayla paylaşın";
+                    case UserLanguages.Ukrainian: return "Поділіться своєю думкою зі світом";
+                    case UserLanguages.Vietnamese: return "Chia sẻ ý kiến của bạn với thế giới";
+                    case UserLanguages.Bengali: return "বিশ্বের সাথে আপনার মতামত শেয়ার করুন";
+                    case UserLanguages.Filipino: return "Ibahagi ang iyong opinyon sa mundo";
+                    case UserLanguages.Hindi: return "दुनिया के साथ अपनी राय साझा करें";
+                    case UserLanguages.Malay: return "Kongsi pendapat anda dengan dunia";
+                    case UserLanguages.Marathi: return "तुमचे मत जगासोबत शेअर करा";
+                    case UserLanguages.Persian: return "نظر خود را با جهان به اشتراک بگذارید";
+                    case UserLanguages.Telugu: return "మీ అభిప్రాయాన్ని ప్రపంచంతో పంచుకోండి";
+                    case UserLanguages.Unknown: return "Share your opinion with the world";
+                    default: return "Share your opinion with the world";
                 }
             }
         }

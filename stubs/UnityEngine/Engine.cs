@@ -1,0 +1,309 @@
+// Stand-in for the Unity engine: Debug, Resources, Application, Screen, Input, physics, rendering and audio components.
+// Rendering and audio do nothing visible or audible; they keep the state that scripts read back.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public static class Debug
+    {
+        public static void Log(object message) => Console.WriteLine(message);
+        public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
+        public static void LogError(object message) => Console.WriteLine("Error: " + message);
+        public static void LogException(Exception e) => Console.WriteLine("Exception: " + e);
+    }
+
+    public static class Resources
+    {
+        internal static readonly Dictionary<string, Object> registered = new Dictionary<string, Object>();
+
+        /// <summary>Lets a host or test provide an asset (a prefab) under a Resources path.</summary>
+        public static void Register(string path, Object asset)
+        {
+            registered[path] = asset;
+            if (asset is GameObject prefab) Assets.Hold(prefab);
+        }
+
+        // Missing art is a blank placeholder of the asked type, named after the last part of the path.
+        public static Object Load(string path, Type type)
+        {
+            if (registered.TryGetValue(path, out Object asset)) return type.IsInstanceOfType(asset) ? asset : null;
+            string name = path.Substring(path.LastIndexOf('/') + 1);
+            if (type == typeof(GameObject))
+            {
+                var prefab = new GameObject(name);
+                Assets.Hold(prefab);
+                return prefab;
+            }
+            if (!typeof(Object).IsAssignableFrom(type) || type.IsAbstract) return null;
+            var placeholder = (Object)Activator.CreateInstance(type, true);
+            placeholder.name = name;
+            return placeholder;
+        }
+        public static Object Load(string path) => Load(path, registered.TryGetValue(path, out Object a) ? a.GetType() : typeof(Object));
+        public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
+        public static Object GetBuiltinResource(Type type, string path) => Load(Path.GetFileNameWithoutExtension(path), type);
+        public static T GetBuiltinResource<T>(string path) where T : Object => (T)GetBuiltinResource(typeof(T), path);
+
+        // Prefabs live outside every scene: they are never active and never updated.
+        private static class Assets
+        {
+            private static readonly SceneManagement.SceneData data = new SceneManagement.SceneData { name = "Assets" };
+            internal static void Hold(GameObject prefab)
+            {
+                prefab.transform.SetParent(null, false);
+                prefab.sceneData?.roots.Remove(prefab);
+                foreach (GameObject g in prefab.SelfAndDescendants()) g.sceneData = data;
+            }
+        }
+    }
+
+    public enum SystemLanguage
+    {
+        Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian,
+        Faroese, Finnish, French, German, Greek, Hebrew, Hungarian, Icelandic, Indonesian, Italian, Japanese, Korean,
+        Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish,
+        Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown
+    }
+
+    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+    public enum RuntimePlatform { LinuxPlayer }
+
+    public static class Application
+    {
+        /// <summary>The data folder: the environment variable PERSISTENT_DATA_PATH, else a folder in the user's home.</summary>
+        public static string persistentDataPath
+        {
+            get
+            {
+                string path = Environment.GetEnvironmentVariable("PERSISTENT_DATA_PATH");
+                if (string.IsNullOrEmpty(path))
+                    path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".brirovex");
+                Directory.CreateDirectory(path);
+                return path;
+            }
+        }
+        public static string dataPath => persistentDataPath;
+        public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
+        public static string version => "1.0";
+
+        // From the current culture (LANG on this machine), as the device's language setting.
+        public static SystemLanguage systemLanguage
+        {
+            get
+            {
+                string[] parts = CultureInfo.CurrentUICulture.Name.Split('-');
+                string lang = parts[0].ToLowerInvariant(), region = parts.Length > 1 ? parts[parts.Length - 1].ToUpperInvariant() : "";
+                if (lang == "zh") return region == "TW" || region == "HK" ? SystemLanguage.ChineseTraditional
+                    : region == "CN" ? SystemLanguage.ChineseSimplified : SystemLanguage.Chinese;
+                if (lang == "" || lang == "c" || lang == "iv") return SystemLanguage.English;
+                string[] codes = { "af", "ar", "eu", "be", "bg", "ca", "zh", "cs", "da", "nl", "en", "et", "fo", "fi", "fr", "de",
+                    "el", "he", "hu", "is", "id", "it", "ja", "ko", "lv", "lt", "nb", "pl", "pt", "ro", "ru", "sh", "sk", "sl",
+                    "es", "sv", "th", "tr", "uk", "vi" };
+                if (lang == "no" || lang == "nn") lang = "nb";
+                if (lang == "sr" || lang == "hr" || lang == "bs") lang = "sh";
+                int i = Array.IndexOf(codes, lang);
+                return i < 0 ? SystemLanguage.Unknown : (SystemLanguage)i;
+            }
+        }
+
+        /// <summary>What the engine has no screen for: opened URLs are recorded (and printed), not shown.</summary>
+        public static readonly List<string> OpenedUrls = new List<string>();
+        public static void OpenURL(string url) { OpenedUrls.Add(url); Debug.Log("OpenURL: " + url); }
+        public static bool IsQuitting { get; private set; }
+        public static void Quit() { IsQuitting = true; Debug.Log("Application.Quit"); }
+
+        public static NetworkReachability internetReachability =>
+            System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable()
+                ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
+    }
+
+    public static class Screen
+    {
+        public static int width { get; set; } = 1920;
+        public static int height { get; set; } = 1080;
+        public static float dpi => 96f;
+        public static int sleepTimeout { get; set; }
+    }
+
+    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+
+    public struct Touch
+    {
+        public Vector2 position { get; set; }
+        public Vector2 deltaPosition { get; set; }
+        public TouchPhase phase { get; set; }
+        public int fingerId { get; set; }
+    }
+
+    /// <summary>No device here: no touches, keys or tilt unless a host sets them.</summary>
+    public static class Input
+    {
+        public static readonly List<Touch> Touches = new List<Touch>();
+        public static readonly Dictionary<string, float> Axes = new Dictionary<string, float>();
+        public static readonly HashSet<string> ButtonsHeld = new HashSet<string>();
+        public static readonly HashSet<string> ButtonsDown = new HashSet<string>();
+        public static int touchCount => Touches.Count;
+        public static Touch GetTouch(int index) => Touches[index];
+        public static Vector3 acceleration { get; set; }
+        public static Vector3 mousePosition { get; set; }
+        public static float GetAxis(string axisName) => Axes.TryGetValue(axisName, out float v) ? v : 0f;
+        public static bool GetButton(string buttonName) => ButtonsHeld.Contains(buttonName);
+        public static bool GetButtonDown(string buttonName) => ButtonsDown.Contains(buttonName);
+    }
+
+    // ---- rendering (state only) ----
+    public class Shader : Object { public static Shader Find(string name) => new Shader { name = name }; }
+
+    public class Texture : Object { }
+    public class Texture2D : Texture { }
+    public class RenderTexture : Texture { }
+    public class Sprite : Object { public Texture2D texture { get; } = new Texture2D(); }
+    public class Font : Object { }
+    public class Mesh : Object { }
+
+    public class Material : Object
+    {
+        private readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
+        public Material() { }
+        public Material(Material source) { name = source.name; color = source.color; foreach (var kv in source.colors) colors[kv.Key] = kv.Value; }
+        public Material(Shader shader) { }
+        public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
+        public void SetColor(string property, Color value) => colors[property] = value;
+        public Color GetColor(string property) => colors.TryGetValue(property, out Color c) ? c : Color.white;
+        protected override Object CloneObject() => new Material(this);
+    }
+
+    public class Renderer : Component
+    {
+        private Material mat;
+        public bool enabled { get; set; } = true;
+        public Material sharedMaterial { get => mat ??= new Material(); set => mat = value; }
+        public Material material { get => mat ??= new Material(); set => mat = value; }
+        public Material[] materials { get => new[] { material }; set => material = value.FirstOrDefault(); }
+        internal override Component CloneComponent()
+        {
+            var r = (Renderer)base.CloneComponent();
+            if (mat != null) r.mat = new Material(mat);
+            return r;
+        }
+    }
+    public class MeshRenderer : Renderer { }
+    public class MeshFilter : Component { public Mesh mesh { get; set; } = new Mesh(); public Mesh sharedMesh { get => mesh; set => mesh = value; } }
+
+    public struct ParticleSystemMainModule
+    {
+        internal ParticleSystem owner;
+        public ParticleSystem.MinMaxGradient startColor { get => owner.startColorValue; set => owner.startColorValue = value; }
+    }
+
+    public class ParticleSystem : Component
+    {
+        internal MinMaxGradient startColorValue = new MinMaxGradient(Color.white);
+        public ParticleSystemMainModule main => new ParticleSystemMainModule { owner = this };
+        public bool isPlaying { get; private set; }
+        public void Play() => isPlaying = true;
+        public void Stop() => isPlaying = false;
+
+        public struct MinMaxGradient
+        {
+            public Color color;
+            public MinMaxGradient(Color color) { this.color = color; }
+            public static implicit operator MinMaxGradient(Color color) => new MinMaxGradient(color);
+        }
+    }
+
+    public class Camera : Behaviour
+    {
+        public static Camera main => GameObject.FindWithTag("MainCamera")?.GetComponent<Camera>();
+        public bool orthographic { get; set; }
+        public float orthographicSize { get; set; } = 5f;
+        public float fieldOfView { get; set; } = 60f;
+        public Color backgroundColor { get; set; }
+        public RenderTexture targetTexture { get; set; }
+    }
+
+    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
+    public class Canvas : Behaviour
+    {
+        public RenderMode renderMode { get; set; }
+        public Camera worldCamera { get; set; }
+        public int sortingOrder { get; set; }
+    }
+    public class Light : Behaviour { public Color color { get; set; } = Color.white; }
+
+    // ---- physics: a Rigidbody moves by its velocity in each fixed step; no collision solving ----
+    [Flags]
+    public enum RigidbodyConstraints
+    {
+        None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32,
+        FreezeRotationZ = 64, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126
+    }
+
+    public class Rigidbody : Component
+    {
+        public Vector3 velocity { get; set; }
+        public Vector3 angularVelocity { get; set; }
+        public RigidbodyConstraints constraints { get; set; }
+        public bool detectCollisions { get; set; } = true;
+        public bool isKinematic { get; set; }
+        public bool useGravity { get; set; }
+        public Vector3 position { get => transform.position; set => transform.position = value; }
+        public void MovePosition(Vector3 p) => transform.position = p;
+    }
+
+    public class Collider : Component
+    {
+        public bool enabled { get; set; } = true;
+        public bool isTrigger { get; set; }
+    }
+    public class BoxCollider : Collider
+    {
+        public Vector3 size { get; set; } = Vector3.one;
+        public Vector3 center { get; set; }
+    }
+    public class SphereCollider : Collider { public float radius { get; set; } = 0.5f; public Vector3 center { get; set; } }
+    public class MeshCollider : Collider { public bool convex { get; set; } public Mesh sharedMesh { get; set; } }
+
+    public static class Physics
+    {
+        internal static void Step(float dt)
+        {
+            foreach (GameObject g in EngineLoop.AllObjects())
+            {
+                if (!g.activeInHierarchy) continue;
+                Rigidbody rb = g.GetComponent<Rigidbody>();
+                if (rb == null || rb.isKinematic) continue;
+                Vector3 v = rb.velocity, p = rb.transform.position;
+                RigidbodyConstraints c = rb.constraints;
+                if ((c & RigidbodyConstraints.FreezePositionX) == 0) p.x += v.x * dt;
+                if ((c & RigidbodyConstraints.FreezePositionY) == 0) p.y += v.y * dt;
+                if ((c & RigidbodyConstraints.FreezePositionZ) == 0) p.z += v.z * dt;
+                rb.transform.position = p;
+            }
+        }
+    }
+
+    // ---- audio: clips have no sound; a source reports playing until its clip's length has passed ----
+    public class AudioClip : Object { public float length { get; set; } }
+
+    public class AudioSource : Behaviour
+    {
+        private float startedAt = -1f;
+        public AudioClip clip { get; set; }
+        public float volume { get; set; } = 1f;
+        public bool loop { get; set; }
+        public bool playOnAwake { get; set; } = true;
+        public int priority { get; set; } = 128;
+        public bool mute { get; set; }
+        public float time => startedAt < 0f ? 0f : Time.time - startedAt;
+        public bool isPlaying => startedAt >= 0f && clip != null && (loop || time < clip.length);
+        public void Play() => startedAt = Time.time;
+        public void Stop() => startedAt = -1f;
+        public void Pause() => startedAt = -1f;
+        public void PlayOneShot(AudioClip c) { }
+    }
+}

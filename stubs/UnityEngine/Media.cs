@@ -1,0 +1,90 @@
+// Stand-in for the Unity engine's video player and WWW. The video has no picture: Prepare raises prepareCompleted,
+// Play counts frames and raises loopPointReached at the end. WWW makes a real HTTP GET; offline it reports an error.
+using System;
+using System.Net.Http;
+using System.Threading.Tasks;
+
+namespace UnityEngine.Video
+{
+    public class VideoClip : Object { }
+
+    public class VideoPlayer : Behaviour
+    {
+        public delegate void EventHandler(VideoPlayer source);
+        public event EventHandler prepareCompleted;
+        public event EventHandler loopPointReached;
+        private bool playing;
+        public VideoClip clip { get; set; }
+        public bool isPrepared { get; private set; }
+        public bool isPlaying => playing;
+        public bool isLooping { get; set; }
+        public bool playOnAwake { get; set; }
+        public long frame { get; set; } = -1;
+        /// <summary>Length of the clip in frames (a host sets it; default one second at 60 fps).</summary>
+        public ulong frameCount { get; set; } = 60;
+        public RenderTexture targetTexture { get; set; }
+
+        public void Prepare()
+        {
+            EngineLoop.NextFrame(() => { isPrepared = true; prepareCompleted?.Invoke(this); });
+        }
+        public void Play()
+        {
+            isPrepared = true;
+            if (playing) return;
+            playing = true;
+            if (frame < 0) frame = 0;
+            gameObject.AddComponent<VideoClock>().player = this;
+        }
+        public void Pause() => Halt();
+        public void Stop() { Halt(); frame = -1; }
+        private void Halt()
+        {
+            playing = false;
+            foreach (VideoClock c in gameObject.GetComponents<VideoClock>()) Destroy(c);
+        }
+
+        internal void Tick()
+        {
+            if (!playing) return;
+            frame++;
+            if (frame < (long)frameCount) return;
+            loopPointReached?.Invoke(this);
+            if (isLooping) frame = 0; else Halt();
+        }
+
+        private sealed class VideoClock : MonoBehaviour
+        {
+            internal VideoPlayer player;
+            private void Update() => player?.Tick();
+        }
+    }
+}
+
+namespace UnityEngine
+{
+    public class WWW : CustomYieldInstruction, IDisposable
+    {
+        private static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
+        private readonly Task<string> request;
+        public string url { get; }
+
+        public WWW(string url)
+        {
+            this.url = url;
+            request = Task.Run(async () =>
+            {
+                using HttpResponseMessage response = await client.GetAsync(url);
+                response.EnsureSuccessStatusCode();
+                return await response.Content.ReadAsStringAsync();
+            });
+        }
+
+        public bool isDone => request.IsCompleted;
+        public override bool keepWaiting => !isDone;
+        public string error => !isDone ? null : request.IsFaulted ? (request.Exception.InnerException ?? request.Exception).Message
+            : request.IsCanceled ? "Request timed out" : null;
+        public string text => isDone && error == null ? request.Result : string.Empty;
+        public void Dispose() { }
+    }
+}

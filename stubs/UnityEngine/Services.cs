@@ -1,0 +1,163 @@
+// Stand-ins for the services that can't run here: ads (UnityEngine.Advertisements), billing (UnityEngine.Purchasing)
+// and the PreciseLocale plugin. No ad is ever ready and every purchase is declined, unless a test's own call says
+// otherwise. Nothing is invented: no prices, no receipts.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+
+namespace UnityEngine.Advertisements
+{
+    public enum ShowResult { Failed, Skipped, Finished }
+
+    public class ShowOptions
+    {
+        public Action<ShowResult> resultCallback { get; set; }
+    }
+
+    public static class Advertisement
+    {
+        private static ShowResult? next;
+
+        /// <summary>For a test only: the next ad is ready and ends with this result.</summary>
+        public static void SetNextResultForTest(ShowResult result) => next = result;
+
+        public static bool isInitialized { get; private set; }
+        public static void Initialize(string gameId, bool testMode = false) => isInitialized = true;
+        public static bool IsReady() => next.HasValue;
+        public static bool IsReady(string placementId) => next.HasValue;
+        public static void Show(string placementId, ShowOptions options)
+        {
+            ShowResult result = next ?? ShowResult.Failed;
+            next = null;
+            options?.resultCallback?.Invoke(result);
+        }
+    }
+}
+
+namespace UnityEngine.Purchasing
+{
+    public enum ProductType { Consumable, NonConsumable, Subscription }
+    public enum PurchaseProcessingResult { Complete, Pending }
+    public enum PurchaseFailureReason { PurchasingUnavailable, ExistingPurchasePending, ProductUnavailable, SignatureInvalid, UserCancelled, PaymentDeclined, DuplicateTransaction, Unknown }
+    public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable, AppNotKnown }
+
+    public class ProductDefinition
+    {
+        public string id { get; }
+        public ProductType type { get; }
+        public ProductDefinition(string id, ProductType type) { this.id = id; this.type = type; }
+    }
+
+    public class ProductMetadata
+    {
+        // The store gives no prices here.
+        public string localizedPriceString => string.Empty;
+    }
+
+    public class Product
+    {
+        internal Product(ProductDefinition definition) { this.definition = definition; }
+        public ProductDefinition definition { get; }
+        public ProductMetadata metadata { get; } = new ProductMetadata();
+        public bool availableToPurchase => true;
+        public bool hasReceipt { get; internal set; }
+    }
+
+    public class ProductCollection
+    {
+        internal readonly List<Product> list = new List<Product>();
+        public Product WithID(string id) => list.FirstOrDefault(p => p.definition.id == id);
+        public Product[] all => list.ToArray();
+    }
+
+    public class PurchaseEventArgs
+    {
+        internal PurchaseEventArgs(Product product) { purchasedProduct = product; }
+        public Product purchasedProduct { get; }
+    }
+
+    public interface IExtensionProvider { }
+
+    public interface IStoreController
+    {
+        ProductCollection products { get; }
+        void InitiatePurchase(string productId);
+    }
+
+    public interface IStoreListener
+    {
+        void OnInitialized(IStoreController controller, IExtensionProvider extensions);
+        void OnInitializeFailed(InitializationFailureReason error);
+        PurchaseProcessingResult ProcessPurchase(PurchaseEventArgs e);
+        void OnPurchaseFailed(Product product, PurchaseFailureReason reason);
+    }
+
+    public class StandardPurchasingModule
+    {
+        public static StandardPurchasingModule Instance() => new StandardPurchasingModule();
+    }
+
+    public class ConfigurationBuilder
+    {
+        internal readonly List<ProductDefinition> products = new List<ProductDefinition>();
+        public static ConfigurationBuilder Instance(StandardPurchasingModule module) => new ConfigurationBuilder();
+        public ConfigurationBuilder AddProduct(string id, ProductType type)
+        {
+            products.Add(new ProductDefinition(id, type));
+            return this;
+        }
+    }
+
+    public static class UnityPurchasing
+    {
+        private static readonly Queue<string> approved = new Queue<string>();
+
+        /// <summary>For a test only: the next purchase of this product is approved by the store.</summary>
+        public static void ApproveNextPurchaseForTest(string productId) => approved.Enqueue(productId);
+
+        public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
+        {
+            var controller = new StoreController(listener);
+            foreach (ProductDefinition d in builder.products) controller.products.list.Add(new Product(d));
+            EngineLoop.NextFrame(() => listener.OnInitialized(controller, new Extensions()));
+        }
+
+        private sealed class Extensions : IExtensionProvider { }
+
+        private sealed class StoreController : IStoreController
+        {
+            private readonly IStoreListener listener;
+            public StoreController(IStoreListener listener) { this.listener = listener; }
+            public ProductCollection products { get; } = new ProductCollection();
+
+            // The store answers a frame later: declined, unless a test approved this product.
+            public void InitiatePurchase(string productId)
+            {
+                Product product = products.WithID(productId);
+                EngineLoop.NextFrame(() =>
+                {
+                    if (product == null) { listener.OnPurchaseFailed(null, PurchaseFailureReason.ProductUnavailable); return; }
+                    if (approved.Count > 0 && approved.Peek() == productId)
+                    {
+                        approved.Dequeue();
+                        product.hasReceipt = true;
+                        listener.ProcessPurchase(new PurchaseEventArgs(product));
+                    }
+                    else listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
+                });
+            }
+        }
+    }
+}
+
+/// <summary>Stand-in for the PreciseLocale plugin: the device's language and region, from the current culture.</summary>
+public static class PreciseLocale
+{
+    public static string GetLanguage() => CultureInfo.CurrentUICulture.Name.Split('-')[0];
+    public static string GetRegion()
+    {
+        string[] parts = CultureInfo.CurrentUICulture.Name.Split('-');
+        return parts.Length > 1 ? parts[parts.Length - 1] : string.Empty;
+    }
+}
