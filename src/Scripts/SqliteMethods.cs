@@ -30,6 +30,87 @@ namespace Brirovex
             public int GameColor { get; set; } = (int)GameColors.Blue;
             public bool InfiniteSpeed { get; set; }
             public bool UnlockAllLevels { get; set; }
+            public bool HasUserRatedGame { get; set; }
+            public int HasUserRatedId { get; set; }
+            public int PointerCount { get; set; } = 3;
+            public int WarpCount { get; set; } = 3;
+        }
+
+        // A shape category (its id is the Geometries value).
+        [Table("Categories")]
+        public class Categories
+        {
+            [PrimaryKey] public int Id { get; set; }
+            public bool IsLocked { get; set; }
+        }
+
+        [Table("Levels")]
+        public class Levels
+        {
+            [PrimaryKey] public int Id { get; set; }
+            [Indexed] public int Category { get; set; }
+            public int MapPosition { get; set; }
+            public int ReqLvlId { get; set; }
+            public int Difficulty { get; set; }
+            public int GeometryId { get; set; }
+            public float TwoStarTime { get; set; }
+            public float ThreeStarTime { get; set; }
+            public float BestTime { get; set; }
+            public float HighScore { get; set; }
+            public int StarCount { get; set; }
+            public bool IsCompleted { get; set; }
+            public bool WarpUsed { get; set; }
+            public bool BoltUsed { get; set; }
+        }
+        #endregion
+
+        #region seed
+        // The shapes of the carousel; Cylinder and Sphere open at 100 and 200 stars.
+        private static readonly Categories[] SeedCategories =
+        {
+            new Categories { Id = (int)Geometries.Plane },
+            new Categories { Id = (int)Geometries.Disc },
+            new Categories { Id = (int)Geometries.Cube },
+            new Categories { Id = (int)Geometries.Cylinder, IsLocked = true },
+            new Categories { Id = (int)Geometries.Sphere, IsLocked = true },
+        };
+
+        // First geometry size variant of each shape (see LevelMethods.GetPerspectiveCameraAdjustment).
+        private static int FirstGeometryId(Geometries shape)
+        {
+            switch (shape)
+            {
+                case Geometries.Cube: return 1;
+                case Geometries.Cylinder: return 9;
+                case Geometries.Sphere: return 17;
+                case Geometries.Plane: return 25;
+                default: return 33;
+            }
+        }
+
+        private const int SeedLevelsPerCategory = 4;
+
+        // A few levels in each category, each one needing the one before it.
+        private static void SeedLevels(SQLiteConnection db)
+        {
+            int id = 1;
+            foreach (Categories category in SeedCategories)
+            {
+                for (int i = 0; i < SeedLevelsPerCategory; i++, id++)
+                {
+                    db.Insert(new Levels
+                    {
+                        Id = id,
+                        Category = category.Id,
+                        MapPosition = i + 1,
+                        ReqLvlId = i == 0 ? 0 : id - 1,
+                        Difficulty = i + 1,
+                        GeometryId = FirstGeometryId((Geometries)category.Id) + i,
+                        TwoStarTime = 40f + 15f * i,
+                        ThreeStarTime = 20f + 10f * i,
+                    });
+                }
+            }
         }
         #endregion
 
@@ -39,9 +120,13 @@ namespace Brirovex
         {
             var db = new SQLiteConnection(DatabasePath);
             db.CreateTable<Settings>();
+            db.CreateTable<Categories>();
+            db.CreateTable<Levels>();
             if (db.Table<Settings>().Count() == 0)
             {
                 db.Insert(new Settings { Id = 1 });
+                db.InsertAll(SeedCategories);
+                SeedLevels(db);
             }
             return db;
         }
