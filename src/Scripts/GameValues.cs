@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace Brirovex
@@ -19,6 +20,16 @@ namespace Brirovex
         public static float AspectRatio;
         public static int HorizontalDragThreshold;
 
+        // level selection (kept across scene loads): the carousel starts on the plane
+        public static LevelSelectionModes LevelSelectionMode;
+        public static int LevelCategoryState = 1;
+        public static int LevelCategory = (int)Geometries.Plane;
+        public static int LoadLevelId;
+
+        // tutorials: which one to show and the scene that opened it
+        public static TutorialModes TutorialMode;
+        public static PlacementContext TutorialSender;
+
         // settings (from the database)
         public static bool MusicOn;
         public static float SoundVolume;
@@ -32,5 +43,21 @@ namespace Brirovex
         // references
         public static AudioController AudioControllerRef;
         public static Purchaser PurchaserRef;
+
+        #region level play
+        // the level being played, and its canvas while a tutorial covers it
+        public static LevelInputManager RefLevelInputManager;
+        public static Canvas RefLevelCanvas;
+
+        // a hint obtained: the next load of the level shows its pointers
+        public static bool HintObtained;
+
+        // tutorials watched (from the database)
+        public static List<TutorialStatus> TutorialStatusList;
+        public static bool AllTutorialsWatched;
+
+        // ads: the game id they were initialised with (null: not initialised)
+        public static string AdsRef;
+        #endregion
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections;
 using UnityEngine;
+using UnityEngine.Advertisements;
 
 namespace Brirovex
 {
@@ -31,6 +32,7 @@ namespace Brirovex
             GameValues.GameColor = (GameColors)settings.GameColor;
             GameValues.InfiniteSpeed = settings.InfiniteSpeed;
             GameValues.UnlockAllLevels = settings.UnlockAllLevels;
+            SqliteMethods.LoadTutorialStatus();
 
             GameValues.AspectRatio = (float)Screen.width / Screen.height;
             if (Mathf.Abs(GameValues.AspectRatio - 16f / 9f) < 0.01f)
@@ -62,6 +64,16 @@ namespace Brirovex
                 GameValues.PurchaserRef = new Purchaser();
                 GameValues.PurchaserRef.InitializePurchasing();
             }
+            if (GameValues.AdsRef == null)
+            {
+                Advertisement.Initialize(AdsGameId);
+                GameValues.AdsRef = AdsGameId;
+            }
         }
+
+        #region level play
+        // the game's id with the ads service
+        private const string AdsGameId = "brirovex";
+        #endregion
     }
 }

@@ -74,15 +74,63 @@ namespace Brirovex
             Debug.Log("Purchasing failed to initialize: " + error);
         }
 
+        // the store approved a purchase: save what the product gives, then let the open shop show it
         public PurchaseProcessingResult ProcessPurchase(PurchaseEventArgs args)
         {
-            Debug.Log("Purchased: " + args.purchasedProduct.definition.id);
+            string productId = args.purchasedProduct.definition.id;
+            Debug.Log("Purchased: " + productId);
+            switch (productId)
+            {
+                case "5_pointers":
+                    SqliteMethods.AddPointerCount(5);
+                    break;
+                case "10_pointers":
+                    SqliteMethods.AddPointerCount(10);
+                    break;
+                case "15_pointers":
+                    SqliteMethods.AddPointerCount(15);
+                    break;
+                case "5_warps":
+                    SqliteMethods.AddWarpCount(5);
+                    break;
+                case "10_warps":
+                    SqliteMethods.AddWarpCount(10);
+                    break;
+                case "15_warps":
+                    SqliteMethods.AddWarpCount(15);
+                    break;
+                case "unlock_speed":
+                    SqliteMethods.SetInfiniteSpeed();
+                    break;
+                case "unlock_all_levels":
+                    SqliteMethods.SetUnlockAllLevels();
+                    break;
+                case "package_1":
+                    // fast speed and all levels, with 15 pointer sets and 15 warps
+                    SqliteMethods.SetInfiniteSpeed();
+                    SqliteMethods.SetUnlockAllLevels();
+                    SqliteMethods.AddPointerCount(15);
+                    SqliteMethods.AddWarpCount(15);
+                    break;
+            }
+            BuyCompleted(productId);
             return PurchaseProcessingResult.Complete;
         }
 
         public void OnPurchaseFailed(Product product, PurchaseFailureReason failureReason)
         {
             Debug.Log("Purchase failed: " + (product == null ? "?" : product.definition.id) + ", " + failureReason);
+            BuyCompleted("ERROR");
+        }
+
+        // the open shop shows what was bought, or its error panel
+        private static void BuyCompleted(string result)
+        {
+            ShopManager shop = Object.FindObjectOfType<ShopManager>();
+            if (shop != null)
+            {
+                shop.BuyCompletedCallback(result);
+            }
         }
     }
 }

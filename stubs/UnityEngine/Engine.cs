@@ -129,6 +129,11 @@ namespace UnityEngine
         public static int sleepTimeout { get; set; }
     }
 
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
+
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
     public struct Touch
@@ -235,7 +240,7 @@ namespace UnityEngine
     }
     public class Light : Behaviour { public Color color { get; set; } = Color.white; }
 
-    // ---- physics: a Rigidbody moves by its velocity in each fixed step; no collision solving ----
+    // ---- physics: a Rigidbody moves by its velocity in each fixed step; no collision solving; trigger messages ----
     [Flags]
     public enum RigidbodyConstraints
     {
@@ -284,6 +289,81 @@ namespace UnityEngine
                 if ((c & RigidbodyConstraints.FreezePositionZ) == 0) p.z += v.z * dt;
                 rb.transform.position = p;
             }
+            Triggers();
+        }
+
+        // Overlapping pairs (a Rigidbody's collider, a trigger collider) after the last step.
+        private static HashSet<(Collider body, Collider trigger)> touching = new HashSet<(Collider, Collider)>();
+
+        internal static void Reset() => touching.Clear();
+
+        // OnTriggerEnter/OnTriggerExit, sent (as SendMessage does) to the trigger's object and the Rigidbody's object
+        // when a Rigidbody's collider starts or stops overlapping a trigger collider: world-space boxes and spheres.
+        // A trigger deactivated or destroyed while overlapping sends nothing.
+        private static void Triggers()
+        {
+            List<Collider> colliders = EngineLoop.AllObjects().Where(g => g.activeInHierarchy)
+                .SelectMany(g => g.GetComponents<Collider>()).Where(c => c.enabled).ToList();
+            var now = new HashSet<(Collider, Collider)>();
+            foreach (Collider body in colliders)
+            {
+                Rigidbody rb = body.GetComponentInParent<Rigidbody>();
+                if (rb == null || !rb.detectCollisions) continue;
+                foreach (Collider trigger in colliders)
+                    if (trigger.isTrigger && trigger != body && trigger.GetComponentInParent<Rigidbody>() != rb && Overlap(body, trigger))
+                        now.Add((body, trigger));
+            }
+            var entered = now.Where(pair => !touching.Contains(pair)).ToList();
+            var exited = touching.Where(pair => !now.Contains(pair) && colliders.Contains(pair.body) && colliders.Contains(pair.trigger)).ToList();
+            touching = now;
+            foreach (var (body, trigger) in entered) Send(body, trigger, "OnTriggerEnter");
+            foreach (var (body, trigger) in exited) Send(body, trigger, "OnTriggerExit");
+        }
+
+        private static void Send(Collider body, Collider trigger, string message)
+        {
+            trigger.gameObject.SendMessage(message, body);
+            body.GetComponentInParent<Rigidbody>().gameObject.SendMessage(message, trigger);
+        }
+
+        private static bool Overlap(Collider a, Collider b)
+        {
+            if (a is SphereCollider sa) return Distance(b, sa.transform.TransformPoint(sa.center)) <= Radius(sa);
+            if (b is SphereCollider sb) return Distance(a, sb.transform.TransformPoint(sb.center)) <= Radius(sb);
+            if (!(a is BoxCollider ba) || !(b is BoxCollider bb)) return false;
+            (Vector3 minA, Vector3 maxA) = Bounds(ba);
+            (Vector3 minB, Vector3 maxB) = Bounds(bb);
+            return minA.x <= maxB.x && minB.x <= maxA.x && minA.y <= maxB.y && minB.y <= maxA.y && minA.z <= maxB.z && minB.z <= maxA.z;
+        }
+
+        private static float Radius(SphereCollider s)
+        {
+            Vector3 scale = s.transform.lossyScale;
+            return s.radius * Math.Max(Math.Abs(scale.x), Math.Max(Math.Abs(scale.y), Math.Abs(scale.z)));
+        }
+
+        // From a point to a box or sphere collider (0 inside); mesh colliders are never reached.
+        private static float Distance(Collider c, Vector3 point)
+        {
+            if (c is SphereCollider s) return Math.Max(0f, Vector3.Distance(point, s.transform.TransformPoint(s.center)) - Radius(s));
+            if (!(c is BoxCollider box)) return float.MaxValue;
+            Vector3 local = box.transform.InverseTransformPoint(point) - box.center, half = box.size / 2f;
+            Vector3 closest = new Vector3(Mathf.Clamp(local.x, -half.x, half.x), Mathf.Clamp(local.y, -half.y, half.y), Mathf.Clamp(local.z, -half.z, half.z));
+            return Vector3.Distance(point, box.transform.TransformPoint(closest + box.center));
+        }
+
+        // The world-space box around a box collider.
+        private static (Vector3 min, Vector3 max) Bounds(BoxCollider box)
+        {
+            Vector3 min = Vector3.one * float.MaxValue, max = Vector3.one * float.MinValue;
+            for (int i = 0; i < 8; i++)
+            {
+                Vector3 corner = box.center + Vector3.Scale(box.size / 2f, new Vector3((i & 1) == 0 ? -1 : 1, (i & 2) == 0 ? -1 : 1, (i & 4) == 0 ? -1 : 1));
+                Vector3 p = box.transform.TransformPoint(corner);
+                min = new Vector3(Math.Min(min.x, p.x), Math.Min(min.y, p.y), Math.Min(min.z, p.z));
+                max = new Vector3(Math.Max(max.x, p.x), Math.Max(max.y, p.y), Math.Max(max.z, p.z));
+            }
+            return (min, max);
         }
     }
 

@@ -143,6 +143,7 @@ namespace UnityEngine
             Time.time = 0f;
             Time.frameCount = 0;
             Resources.registered.Clear();
+            Physics.Reset();
         }
 
         internal static void Frame()

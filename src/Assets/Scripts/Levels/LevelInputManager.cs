@@ -365,6 +365,11 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
             this.timer += Time.deltaTime;
             this.levelTimer.text = this.timer.ToString("F1");
         }
+
+        if (GameValues.InputMode == InputModes.MouseAndKey)
+        {
+            KeyboardButtonPress();
+        }
     }
 
     /// <summary>
@@ -393,9 +398,13 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
             }
             else
             {
-                if (GameValues.InputMode == InputModes.Orientation)
+                if (GameValues.InputMode == InputModes.Accelerometer)
                 {
                     GetAccelrometerInput();
+                }
+                else if (GameValues.InputMode == InputModes.MouseAndKey)
+                {
+                    ContinuousKeyboardInput();
                 }
                 else
                 {
