@@ -43,7 +43,18 @@ namespace UnityEngine
             placeholder.name = name;
             return placeholder;
         }
-        public static Object Load(string path) => Load(path, registered.TryGetValue(path, out Object a) ? a.GetType() : typeof(Object));
+        // Untyped: the asset's type, which the project's folders tell for a missing one.
+        public static Object Load(string path)
+        {
+            if (registered.TryGetValue(path, out Object asset)) return asset;
+            switch (path.Split('/')[0])
+            {
+                case "Fonts": return Load(path, typeof(Font));
+                case "Audio": return Load(path, typeof(AudioClip));
+                case "Materials": return Load(path, typeof(Material));
+                default: return Load(path, typeof(GameObject));
+            }
+        }
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
         public static Object GetBuiltinResource(Type type, string path) => Load(Path.GetFileNameWithoutExtension(path), type);
         public static T GetBuiltinResource<T>(string path) where T : Object => (T)GetBuiltinResource(typeof(T), path);

@@ -19,18 +19,22 @@ namespace Brirovex.Tests
         {
             DataPath = Path.Combine(Path.GetTempPath(), "brirovex-tests", Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", DataPath);
+            NewEngine();
+        }
+
+        /// <summary>A new engine and cleared game state on the same data folder: the game starts anew.</summary>
+        protected static void NewEngine()
+        {
             EngineLoop.Reset();
             foreach (var field in typeof(GameValues).GetFields()) field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
             SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "MasterAudio") BuildAudioController(); };
         }
 
-        /// <summary>The "MasterAudio" scene's AudioController: an AudioSource with one child AudioSource.</summary>
+        /// <summary>The "MasterAudio" scene's AudioController, as the example builds it.</summary>
         protected static AudioController BuildAudioController()
         {
-            var root = new GameObject("AudioController", typeof(AudioSource));
-            var effects = new GameObject("Effects", typeof(AudioSource));
-            effects.transform.SetParent(root.transform, false);
-            return root.AddComponent<AudioController>();
+            LoadingScreenHost.BuildAudioController();
+            return GameValues.AudioControllerRef;
         }
 
         protected static GameObject Ui(string name, Transform parent, params Type[] components)
