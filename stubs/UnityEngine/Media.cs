@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's video player and WWW. The video has no picture: Prepare raises prepareCompleted,
 // Play counts frames and raises loopPointReached at the end. WWW makes a real HTTP GET; offline it reports an error.
+// A coroutine that yields a WWW resumes once the answer (or the error) is in.
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -81,7 +82,8 @@ namespace UnityEngine
         }
 
         public bool isDone => request.IsCompleted;
-        public override bool keepWaiting => !isDone;
+        // A frame that waits on the request lasts until it answers (the loop's frames take no real time).
+        public override bool keepWaiting => !((IAsyncResult)request).AsyncWaitHandle.WaitOne(client.Timeout);
         public string error => !isDone ? null : request.IsFaulted ? (request.Exception.InnerException ?? request.Exception).Message
             : request.IsCanceled ? "Request timed out" : null;
         public string text => isDone && error == null ? request.Result : string.Empty;
