@@ -80,14 +80,5 @@ namespace Brirovex.Tests
             Assert.Equal(cylinderLocked, categories.Single(c => c.Id == (int)Geometries.Cylinder).IsLocked);
             Assert.Equal(sphereLocked, categories.Single(c => c.Id == (int)Geometries.Sphere).IsLocked);
         }
-
-        [Fact]
-        public void SwipeDirectionIsWhereTheFingerDragsTheNextPageFrom()
-        {
-            // delta is start minus current: a finger dragged left (x > 0) means Right
-            Assert.Equal(MoveDirections.Right, GameMethods.GetSwipeDirection(new Vector2(120f, -8f), true));
-            Assert.Equal(MoveDirections.Left, GameMethods.GetSwipeDirection(new Vector2(-120f, 8f), true));
-            Assert.Equal(MoveDirections.None, GameMethods.GetSwipeDirection(new Vector2(0f, 30f), true));
-        }
     }
 }

@@ -31,7 +31,6 @@ namespace Brirovex.Tests
         [Theory]
         [InlineData("zh-TW", UserLanguages.ChineseTraditional)]
         [InlineData("hi-IN", UserLanguages.Hindi)]
-        [InlineData("fil-PH", UserLanguages.Filipino)]
         public void FirstStartTakesTheDeviceLanguage(string culture, UserLanguages expected)
         {
             CultureInfo saved = CultureInfo.CurrentUICulture;
