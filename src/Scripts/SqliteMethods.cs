@@ -118,21 +118,26 @@ namespace Brirovex
 
         public static string DatabasePath => Path.Combine(Application.persistentDataPath, DatabaseName);
 
+        // A new file gets the schema and the seed rows, all at once.
         private static SQLiteConnection Open()
         {
+            bool isNew = !File.Exists(DatabasePath);
             var db = new SQLiteConnection(DatabasePath);
-            db.CreateTable<Settings>();
-            db.CreateTable<Categories>();
-            db.CreateTable<Levels>();
-            db.CreateTable<GeometrySizes>();
-            db.CreateTable<Assets>();
-            db.CreateTable<Tutorials>();
-            if (db.Table<Settings>().Count() == 0)
+            if (isNew)
             {
-                db.Insert(new Settings { Id = 1 });
-                db.InsertAll(SeedCategories);
-                SeedLevels(db);
-                SeedLevelPlay(db);
+                db.RunInTransaction(() =>
+                {
+                    db.CreateTable<Settings>();
+                    db.CreateTable<Categories>();
+                    db.CreateTable<Levels>();
+                    db.CreateTable<GeometrySizes>();
+                    db.CreateTable<Assets>();
+                    db.CreateTable<Tutorials>();
+                    db.Insert(new Settings { Id = 1 });
+                    db.InsertAll(SeedCategories);
+                    SeedLevels(db);
+                    SeedLevelPlay(db);
+                });
             }
             return db;
         }
