@@ -81,7 +81,6 @@ namespace UnityEngine
     }
 
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-    public enum RuntimePlatform { LinuxPlayer }
 
     public static class Application
     {
@@ -97,9 +96,6 @@ namespace UnityEngine
                 return path;
             }
         }
-        public static string dataPath => persistentDataPath;
-        public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
-        public static string version => "1.0";
 
         // From the current culture (LANG on this machine), as the device's language setting.
         public static SystemLanguage systemLanguage
@@ -124,8 +120,7 @@ namespace UnityEngine
         /// <summary>What the engine has no screen for: opened URLs are recorded (and printed), not shown.</summary>
         public static readonly List<string> OpenedUrls = new List<string>();
         public static void OpenURL(string url) { OpenedUrls.Add(url); Debug.Log("OpenURL: " + url); }
-        public static bool IsQuitting { get; private set; }
-        public static void Quit() { IsQuitting = true; Debug.Log("Application.Quit"); }
+        public static void Quit() => Debug.Log("Application.Quit");
 
         public static NetworkReachability internetReachability =>
             System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable()
@@ -136,7 +131,6 @@ namespace UnityEngine
     {
         public static int width { get; set; } = 1920;
         public static int height { get; set; } = 1080;
-        public static float dpi => 96f;
         public static int sleepTimeout { get; set; }
     }
 
@@ -145,14 +139,10 @@ namespace UnityEngine
         public const int NeverSleep = -1;
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-
     public struct Touch
     {
         public Vector2 position { get; set; }
         public Vector2 deltaPosition { get; set; }
-        public TouchPhase phase { get; set; }
-        public int fingerId { get; set; }
     }
 
     /// <summary>No device here: no touches, keys or tilt unless a host sets them.</summary>
@@ -165,28 +155,20 @@ namespace UnityEngine
         public static int touchCount => Touches.Count;
         public static Touch GetTouch(int index) => Touches[index];
         public static Vector3 acceleration { get; set; }
-        public static Vector3 mousePosition { get; set; }
         public static float GetAxis(string axisName) => Axes.TryGetValue(axisName, out float v) ? v : 0f;
         public static bool GetButton(string buttonName) => ButtonsHeld.Contains(buttonName);
         public static bool GetButtonDown(string buttonName) => ButtonsDown.Contains(buttonName);
     }
 
     // ---- rendering (state only) ----
-    public class Shader : Object { public static Shader Find(string name) => new Shader { name = name }; }
-
-    public class Texture : Object { }
-    public class Texture2D : Texture { }
-    public class RenderTexture : Texture { }
-    public class Sprite : Object { public Texture2D texture { get; } = new Texture2D(); }
+    public class Sprite : Object { }
     public class Font : Object { }
-    public class Mesh : Object { }
 
     public class Material : Object
     {
         private readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
         public Material() { }
         public Material(Material source) { name = source.name; color = source.color; foreach (var kv in source.colors) colors[kv.Key] = kv.Value; }
-        public Material(Shader shader) { }
         public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
         public void SetColor(string property, Color value) => colors[property] = value;
         public Color GetColor(string property) => colors.TryGetValue(property, out Color c) ? c : Color.white;
@@ -196,10 +178,7 @@ namespace UnityEngine
     public class Renderer : Component
     {
         private Material mat;
-        public bool enabled { get; set; } = true;
-        public Material sharedMaterial { get => mat ??= new Material(); set => mat = value; }
         public Material material { get => mat ??= new Material(); set => mat = value; }
-        public Material[] materials { get => new[] { material }; set => material = value.FirstOrDefault(); }
         internal override Component CloneComponent()
         {
             var r = (Renderer)base.CloneComponent();
@@ -208,7 +187,6 @@ namespace UnityEngine
         }
     }
     public class MeshRenderer : Renderer { }
-    public class MeshFilter : Component { public Mesh mesh { get; set; } = new Mesh(); public Mesh sharedMesh { get => mesh; set => mesh = value; } }
 
     public struct ParticleSystemMainModule
     {
@@ -234,22 +212,12 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public static Camera main => GameObject.FindWithTag("MainCamera")?.GetComponent<Camera>();
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
         public float fieldOfView { get; set; } = 60f;
-        public Color backgroundColor { get; set; }
-        public RenderTexture targetTexture { get; set; }
     }
 
-    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
-    public class Canvas : Behaviour
-    {
-        public RenderMode renderMode { get; set; }
-        public Camera worldCamera { get; set; }
-        public int sortingOrder { get; set; }
-    }
-    public class Light : Behaviour { public Color color { get; set; } = Color.white; }
+    public class Canvas : Behaviour { }
 
     // ---- physics: a Rigidbody moves by its velocity in each fixed step; no collision solving; trigger messages ----
     [Flags]
@@ -262,13 +230,9 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         public Vector3 velocity { get; set; }
-        public Vector3 angularVelocity { get; set; }
         public RigidbodyConstraints constraints { get; set; }
         public bool detectCollisions { get; set; } = true;
-        public bool isKinematic { get; set; }
         public bool useGravity { get; set; }
-        public Vector3 position { get => transform.position; set => transform.position = value; }
-        public void MovePosition(Vector3 p) => transform.position = p;
     }
 
     public class Collider : Component
@@ -282,7 +246,7 @@ namespace UnityEngine
         public Vector3 center { get; set; }
     }
     public class SphereCollider : Collider { public float radius { get; set; } = 0.5f; public Vector3 center { get; set; } }
-    public class MeshCollider : Collider { public bool convex { get; set; } public Mesh sharedMesh { get; set; } }
+    public class MeshCollider : Collider { public bool convex { get; set; } }
 
     public static class Physics
     {
@@ -292,7 +256,7 @@ namespace UnityEngine
             {
                 if (!g.activeInHierarchy) continue;
                 Rigidbody rb = g.GetComponent<Rigidbody>();
-                if (rb == null || rb.isKinematic) continue;
+                if (rb == null) continue;
                 Vector3 v = rb.velocity, p = rb.transform.position;
                 RigidbodyConstraints c = rb.constraints;
                 if ((c & RigidbodyConstraints.FreezePositionX) == 0) p.x += v.x * dt;
@@ -389,12 +353,10 @@ namespace UnityEngine
         public bool loop { get; set; }
         public bool playOnAwake { get; set; } = true;
         public int priority { get; set; } = 128;
-        public bool mute { get; set; }
         public float time => startedAt < 0f ? 0f : Time.time - startedAt;
         public bool isPlaying => startedAt >= 0f && clip != null && (loop || time < clip.length);
         public void Play() => startedAt = Time.time;
         public void Stop() => startedAt = -1f;
         public void Pause() => startedAt = -1f;
-        public void PlayOneShot(AudioClip c) { }
     }
 }

@@ -18,7 +18,6 @@ namespace UnityEngine
     }
 
     public sealed class WaitForFixedUpdate : YieldInstruction { }
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
 
     public abstract class CustomYieldInstruction : IEnumerator
     {
@@ -31,10 +30,7 @@ namespace UnityEngine
     public class AsyncOperation : YieldInstruction
     {
         public bool isDone { get; internal set; }
-        public float progress => isDone ? 1f : 0f;
-        public bool allowSceneActivation { get; set; } = true;
-        public event Action<AsyncOperation> completed;
-        internal void Complete() { isDone = true; completed?.Invoke(this); }
+        internal void Complete() { isDone = true; }
     }
 
     public sealed class Coroutine : YieldInstruction
@@ -62,11 +58,7 @@ namespace UnityEngine
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; } = 0.02f;
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float unscaledTime => time;
-        public static float unscaledDeltaTime => deltaTime;
-        public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; internal set; }
-        public static float realtimeSinceStartup => (float)EngineLoop.clock.Elapsed.TotalSeconds;
     }
 
     public class MonoBehaviour : Behaviour
@@ -93,9 +85,6 @@ namespace UnityEngine
             foreach (Coroutine c in coroutines.Where(which).ToList()) { c.done = true; coroutines.Remove(c); }
         }
 
-        public void Invoke(string methodName, float time) => EngineLoop.After(time, () => EngineLoop.Invoke(this, methodName, null));
-        public void CancelInvoke() => EngineLoop.CancelAfter(this);
-        public static void print(object message) => Debug.Log(message);
 
         internal override Component CloneComponent()
         {
@@ -109,8 +98,7 @@ namespace UnityEngine
     /// <summary>The frame loop that a host (the example, the tests) drives, as the engine's player loop would.</summary>
     public static class EngineLoop
     {
-        internal static readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
-        private static readonly List<(float at, MonoBehaviour owner, Action action)> timers = new List<(float, MonoBehaviour, Action)>();
+        private static readonly List<(float at, Action action)> timers = new List<(float, Action)>();
         private static readonly List<Action> nextFrame = new List<Action>();
         private static readonly List<Object> toDestroy = new List<Object>();
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -165,9 +153,8 @@ namespace UnityEngine
             Resume(live, y => y is WaitForFixedUpdate);
 
             foreach (MonoBehaviour mb in Behaviours()) if (mb.isActiveAndEnabled) Invoke(mb, "Update", null);
-            Resume(Behaviours(), y => !(y is WaitForFixedUpdate) && !(y is WaitForEndOfFrame));
+            Resume(Behaviours(), y => !(y is WaitForFixedUpdate));
             foreach (MonoBehaviour mb in Behaviours()) if (mb.isActiveAndEnabled) Invoke(mb, "LateUpdate", null);
-            Resume(Behaviours(), y => y is WaitForEndOfFrame);
 
             foreach (Object o in toDestroy.ToList()) DestroyNow(o);
             toDestroy.Clear();
@@ -187,8 +174,7 @@ namespace UnityEngine
         }
 
         internal static void NextFrame(Action a) => nextFrame.Add(a);
-        internal static void After(float seconds, Action a, MonoBehaviour owner = null) => timers.Add((Time.time + seconds, owner, a));
-        internal static void CancelAfter(MonoBehaviour owner) => timers.RemoveAll(t => t.owner == owner);
+        internal static void After(float seconds, Action a) => timers.Add((Time.time + seconds, a));
 
         internal static void Added(MonoBehaviour mb)
         {

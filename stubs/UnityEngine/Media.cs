@@ -7,31 +7,23 @@ using System.Threading.Tasks;
 
 namespace UnityEngine.Video
 {
-    public class VideoClip : Object { }
-
     public class VideoPlayer : Behaviour
     {
         public delegate void EventHandler(VideoPlayer source);
         public event EventHandler prepareCompleted;
         public event EventHandler loopPointReached;
         private bool playing;
-        public VideoClip clip { get; set; }
-        public bool isPrepared { get; private set; }
         public bool isPlaying => playing;
-        public bool isLooping { get; set; }
-        public bool playOnAwake { get; set; }
         public long frame { get; set; } = -1;
         /// <summary>Length of the clip in frames (a host sets it; default one second at 60 fps).</summary>
         public ulong frameCount { get; set; } = 60;
-        public RenderTexture targetTexture { get; set; }
 
         public void Prepare()
         {
-            EngineLoop.NextFrame(() => { isPrepared = true; prepareCompleted?.Invoke(this); });
+            EngineLoop.NextFrame(() => prepareCompleted?.Invoke(this));
         }
         public void Play()
         {
-            isPrepared = true;
             if (playing) return;
             playing = true;
             if (frame < 0) frame = 0;
@@ -51,7 +43,7 @@ namespace UnityEngine.Video
             frame++;
             if (frame < (long)frameCount) return;
             loopPointReached?.Invoke(this);
-            if (isLooping) frame = 0; else Halt();
+            Halt();
         }
 
         private sealed class VideoClock : MonoBehaviour
@@ -64,20 +56,17 @@ namespace UnityEngine.Video
 
 namespace UnityEngine
 {
-    public class WWW : CustomYieldInstruction, IDisposable
+    public class WWW : CustomYieldInstruction
     {
         private static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
-        private readonly Task<string> request;
-        public string url { get; }
+        private readonly Task request;
 
         public WWW(string url)
         {
-            this.url = url;
             request = Task.Run(async () =>
             {
                 using HttpResponseMessage response = await client.GetAsync(url);
                 response.EnsureSuccessStatusCode();
-                return await response.Content.ReadAsStringAsync();
             });
         }
 
@@ -86,7 +75,5 @@ namespace UnityEngine
         public override bool keepWaiting => !((IAsyncResult)request).AsyncWaitHandle.WaitOne(client.Timeout);
         public string error => !isDone ? null : request.IsFaulted ? (request.Exception.InnerException ?? request.Exception).Message
             : request.IsCanceled ? "Request timed out" : null;
-        public string text => isDone && error == null ? request.Result : string.Empty;
-        public void Dispose() { }
     }
 }

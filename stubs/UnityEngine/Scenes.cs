@@ -21,8 +21,6 @@ namespace UnityEngine.SceneManagement
         public string name => data?.name;
         public bool isLoaded => data != null && data.isLoaded;
         public bool IsValid() => data != null && data.isLoaded;
-        public int rootCount => data?.roots.Count ?? 0;
-        public GameObject[] GetRootGameObjects() => data?.roots.Where(g => !g.destroyed).ToArray() ?? new GameObject[0];
         public static bool operator ==(Scene a, Scene b) => a.data == b.data;
         public static bool operator !=(Scene a, Scene b) => a.data != b.data;
         public override bool Equals(object o) => o is Scene s && s.data == data;
@@ -36,11 +34,9 @@ namespace UnityEngine.SceneManagement
 
         /// <summary>Raised when a scene has loaded; objects created in a handler belong to that scene.</summary>
         public static event Action<Scene, LoadSceneMode> sceneLoaded;
-        public static event Action<Scene> sceneUnloaded;
-        internal static void ClearHandlers() { sceneLoaded = null; sceneUnloaded = null; }
+        internal static void ClearHandlers() { sceneLoaded = null; }
 
         public static int sceneCount => loaded.Count;
-        public static Scene GetSceneAt(int index) => loaded[index];
         public static Scene GetActiveScene() => active;
         public static Scene GetSceneByName(string name) => loaded.FirstOrDefault(s => s.name == name);
         public static bool SetActiveScene(Scene scene)
@@ -99,7 +95,6 @@ namespace UnityEngine.SceneManagement
             scene.data.isLoaded = false;
             loaded.Remove(scene);
             if (active == scene) active = loaded.FirstOrDefault();
-            sceneUnloaded?.Invoke(scene);
         }
     }
 }

@@ -22,10 +22,8 @@ namespace UnityEngine.Advertisements
         /// <summary>For a test only: the next ad is ready and ends with this result.</summary>
         public static void SetNextResultForTest(ShowResult result) => next = result;
 
-        public static bool isInitialized { get; private set; }
-        public static void Initialize(string gameId, bool testMode = false) => isInitialized = true;
+        public static void Initialize(string gameId, bool testMode = false) { }
         public static bool IsReady() => next.HasValue;
-        public static bool IsReady(string placementId) => next.HasValue;
         public static void Show(string placementId, ShowOptions options)
         {
             ShowResult result = next ?? ShowResult.Failed;
@@ -60,15 +58,12 @@ namespace UnityEngine.Purchasing
         internal Product(ProductDefinition definition) { this.definition = definition; }
         public ProductDefinition definition { get; }
         public ProductMetadata metadata { get; } = new ProductMetadata();
-        public bool availableToPurchase => true;
-        public bool hasReceipt { get; internal set; }
     }
 
     public class ProductCollection
     {
         internal readonly List<Product> list = new List<Product>();
         public Product WithID(string id) => list.FirstOrDefault(p => p.definition.id == id);
-        public Product[] all => list.ToArray();
     }
 
     public class PurchaseEventArgs
@@ -141,7 +136,6 @@ namespace UnityEngine.Purchasing
                     if (approved.Count > 0 && approved.Peek() == productId)
                     {
                         approved.Dequeue();
-                        product.hasReceipt = true;
                         listener.ProcessPurchase(new PurchaseEventArgs(product));
                     }
                     else listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);

@@ -11,7 +11,6 @@ namespace UnityEngine.Events
     {
         private readonly List<UnityAction> listeners = new List<UnityAction>();
         public void AddListener(UnityAction call) => listeners.Add(call);
-        public void RemoveAllListeners() => listeners.Clear();
         public void Invoke() { foreach (UnityAction a in listeners.ToArray()) a(); }
     }
 
@@ -19,7 +18,6 @@ namespace UnityEngine.Events
     {
         private readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
         public void AddListener(UnityAction<T0> call) => listeners.Add(call);
-        public void RemoveAllListeners() => listeners.Clear();
         public void Invoke(T0 arg0) { foreach (UnityAction<T0> a in listeners.ToArray()) a(arg0); }
     }
 }
@@ -32,9 +30,6 @@ namespace UnityEngine.EventSystems
     {
         public PointerEventData(EventSystem eventSystem) { }
         public Vector2 position { get; set; }
-        public Vector2 pressPosition { get; set; }
-        public Vector2 delta { get; set; }
-        public int pointerId { get; set; }
     }
 
     public interface IEventSystemHandler { }
@@ -56,30 +51,22 @@ namespace UnityEngine.UI
     public class Graphic : EventSystems.UIBehaviour
     {
         public Color color { get; set; } = Color.white;
-        public bool raycastTarget { get; set; } = true;
-        public RectTransform rectTransform => (RectTransform)transform;
-        public virtual Material material { get; set; }
     }
 
     public class MaskableGraphic : Graphic { }
 
     public class Image : MaskableGraphic
     {
-        public enum FillMethod { Horizontal, Vertical, Radial90, Radial180, Radial360 }
-        public enum Type { Simple, Sliced, Tiled, Filled }
         public Sprite sprite { get; set; }
         public float fillAmount { get; set; } = 1f;
-        public bool preserveAspect { get; set; }
-        public Type type { get; set; }
     }
 
-    public class RawImage : MaskableGraphic { public Texture texture { get; set; } }
+    public class RawImage : MaskableGraphic { }
 
     public class Text : MaskableGraphic
     {
         public string text { get; set; } = string.Empty;
         public Font font { get; set; }
-        public int fontSize { get; set; } = 14;
     }
 
     public class Selectable : EventSystems.UIBehaviour
@@ -99,14 +86,9 @@ namespace UnityEngine.UI
         }
     }
 
-    public class Toggle : Selectable { public bool isOn { get; set; } }
-
     public class Slider : Selectable
     {
-        public float minValue { get; set; }
-        public float maxValue { get; set; } = 1f;
-        private float v;
-        public float value { get => v; set => v = Mathf.Clamp(value, minValue, maxValue); }
+        public float value { get; set; }
     }
 
     public class InputField : Selectable
@@ -118,20 +100,6 @@ namespace UnityEngine.UI
     {
         public class ScrollRectEvent : UnityEvent<Vector2> { }
         public ScrollRectEvent onValueChanged { get; private set; } = new ScrollRectEvent();
-        private Vector2 position;
-        public RectTransform content { get; set; }
-        public Vector2 normalizedPosition { get => position; set { position = value; onValueChanged.Invoke(value); } }
-        public float horizontalNormalizedPosition
-        {
-            get => position.x;
-            set => normalizedPosition = new Vector2(value, position.y);
-        }
-        public float verticalNormalizedPosition
-        {
-            get => position.y;
-            set => normalizedPosition = new Vector2(position.x, value);
-        }
-        public Vector2 velocity { get; set; }
         internal override Component CloneComponent()
         {
             var s = (ScrollRect)base.CloneComponent();
