@@ -55,15 +55,15 @@ namespace Brirovex
 
         public static void InitializePlugins()
         {
+            if (GameValues.PurchaserRef == null)
+            {
+                GameValues.PurchaserRef = new Purchaser();
+            }
             if (!isConnected)
             {
                 return;
             }
-            if (GameValues.PurchaserRef == null || !GameValues.PurchaserRef.IsInitialized())
-            {
-                GameValues.PurchaserRef = new Purchaser();
-                GameValues.PurchaserRef.InitializePurchasing();
-            }
+            GameValues.PurchaserRef.InitializePurchasing();
             if (GameValues.AdsRef == null)
             {
                 Advertisement.Initialize(AdsGameId);

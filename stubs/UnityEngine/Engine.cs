@@ -122,7 +122,8 @@ namespace UnityEngine
         public static void OpenURL(string url) { OpenedUrls.Add(url); Debug.Log("OpenURL: " + url); }
         public static void Quit() => Debug.Log("Application.Quit");
 
-        public static NetworkReachability internetReachability =>
+        // The machine's network at start; a test may take it away.
+        public static NetworkReachability internetReachability { get; set; } =
             System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable()
                 ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
     }

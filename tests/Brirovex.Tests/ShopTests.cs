@@ -11,9 +11,10 @@ namespace Brirovex.Tests
         [Fact]
         public void ShopTurnsPagesAndOnlyAnApprovedPurchaseGrantsItsProduct()
         {
-            GameValues.HorizontalDragThreshold = 38;
-            GameValues.PurchaserRef = new Purchaser();
-            GameValues.PurchaserRef.InitializePurchasing();
+            // a start with no connection: the purchaser is there, the store is not ready
+            Application.internetReachability = NetworkReachability.NotReachable;
+            Initializer.CheckInternetConnection().MoveNext();
+            Initializer.InitializeGame();
             ShopManager shop = BuildShopPanel();
             shop.ForceStart();
             shop.gameObject.SetActive(true);
@@ -39,7 +40,16 @@ namespace Brirovex.Tests
             Input.Touches.Clear();
             Assert.True(RunUntil(() => OnPage(1, 3840f)));
 
-            // the store declines: the error panel shows and nothing is granted
+            // no store, then a store that declines: the error panel shows each time and nothing is granted
+            shop.BuyBtnClicked("package_1");
+            Assert.True(RunUntil(() => shop.ErrorPanel.gameObject.activeSelf));
+            Assert.False(GameValues.PurchaserRef.IsInitialized());
+            shop.CloseErrorBtnClicked();
+            Assert.True(RunUntil(() => !shop.ErrorPanel.gameObject.activeSelf));
+            Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+            Initializer.CheckInternetConnection().MoveNext();
+            Initializer.InitializePlugins();
+            Assert.True(RunUntil(() => GameValues.PurchaserRef.IsInitialized()));
             shop.BuyBtnClicked("package_1");
             Assert.True(RunUntil(() => shop.ErrorPanel.gameObject.activeSelf));
             SqliteMethods.Settings settings = SqliteMethods.GetSettings();
