@@ -81,10 +81,11 @@ namespace Brirovex
         }
 
         #region level play
-        // the level's title: its shape and number
+        // the level's title: its shape and its number on the shape's map
         public static string GetLevelText(Geometries geometry, int levelId)
         {
-            return geometry + " " + levelId;
+            int number = SqliteMethods.GetLevelSelection((int)geometry).FindIndex(level => level.Id == levelId) + 1;
+            return geometry + " " + number;
         }
 
         // a warp (its renderers) in the game colour

@@ -131,6 +131,48 @@ namespace Brirovex.Tests
         }
 
         [Fact]
+        public void AfterARimOrAnEdgeIsCrossedThePlayerStaysAndRollsOnTheNewSide()
+        {
+            // the disc map's third level, titled by that number: up over the rim onto the back, where it rolls on
+            LevelInputManager manager = StartLevel(7);
+            LevelController level = Play(manager);
+            Assert.Equal("Disc 3", manager.StartPanel.GetChild(0).GetChild(3).GetComponent<Text>().text);
+            Push(manager, new Vector2(0f, 1f));
+            AssertStaysOnTheNewSide(level, Sides.Back);
+
+            // a cylinder: up from the front end onto the curved top, then round onto the right
+            NewEngine();
+            manager = StartLevel(13);
+            level = Play(manager);
+            Push(manager, new Vector2(0f, 1f));
+            Assert.True(RunUntil(() => level.CurrentPlayerSide == Sides.Top));
+            Push(manager, new Vector2(1f, 0f));
+            AssertStaysOnTheNewSide(level, Sides.Right);
+
+            // a sphere loads and rolls over its surface
+            NewEngine();
+            manager = StartLevel(17);
+            level = Play(manager);
+            Vector3 start = level.PlayerTransform.position;
+            Push(manager, new Vector2(0f, 1f));
+            EngineLoop.Run(20);
+            Assert.True(Vector3.Distance(start, level.PlayerTransform.position) > 1f);
+            Assert.Equal(start.magnitude, level.PlayerTransform.position.magnitude, 3);
+        }
+
+        // Once on the side, the player keeps to it for the frames after, moving away from the edge crossed.
+        private static void AssertStaysOnTheNewSide(LevelController level, Sides side)
+        {
+            Assert.True(RunUntil(() => level.CurrentPlayerSide == side && !level.StopAllMovement));
+            Vector3 crossed = level.PlayerTransform.position;
+            EngineLoop.Run(20);
+            Assert.Equal(side, level.CurrentPlayerSide);
+            Assert.False(level.StopAllMovement);
+            Assert.True(Vector3.Distance(crossed, level.PlayerTransform.position) > 1f);
+            Assert.Equal(crossed.z, level.PlayerTransform.position.z, 3);
+        }
+
+        [Fact]
         public void LevelMethodsMoveSwitchAndCameraTablesForACubeAndACylinder()
         {
             // a cube 6 wide, the camera 24 away: the player rolls 0.75 over its sides

@@ -9,7 +9,7 @@ namespace Brirovex.Tests
 {
     /// <summary>
     /// The objects the level scripts read, built as the engine's scenes and prefabs would give them: the
-    /// "MainLevel" scene (CanvasBase with its UI, camera, lights, LevelRoot), the pause panel and joystick prefabs,
+    /// "MainLevel" scene (CanvasBase with its UI, camera, lights, LevelRoot), the pause panel, joystick and level prefabs,
     /// and the "Tutorials" scene.
     /// </summary>
     public abstract class LevelScenes : MenuScenes
@@ -47,22 +47,34 @@ namespace Brirovex.Tests
             return root;
         }
 
-        // The panels the level opens, the joystick and the sparks of a pointer reached; with the pointer intro's
-        // player and pointer when it runs (else the level's own are blank placeholders).
-        protected static void RegisterLevelPrefabs(bool pointerIntro = false)
+        // A level asset as its prefab comes: a trigger box, a renderer and its script.
+        private static GameObject Asset(string name, params Type[] components)
+        {
+            GameObject asset = Ui(name, null, components.Concat(new[] { typeof(BoxCollider), typeof(MeshRenderer) }).ToArray());
+            asset.GetComponent<BoxCollider>().isTrigger = true;
+            return asset;
+        }
+
+        // The panels the level opens, the joystick, the sparks of a pointer reached, the player (with its emitter),
+        // the flag (with its pole), pointer, bolt and warp, and the cylinder's and sphere's side colliders.
+        protected static void RegisterLevelPrefabs()
         {
             RegisterPanels();
             Resources.Register("Prefabs/UI/PausePanel", BuildPausePanel());
             Resources.Register("Prefabs/VirtualJoystick", BuildVirtualJoystick());
             Resources.Register("Prefabs/Effects/SparkShower", Ui("SparkShower", null, typeof(ParticleSystem)));
-            if (!pointerIntro) return;
             GameObject player = Ui("Player", null, typeof(Rigidbody), typeof(SphereCollider), typeof(MeshRenderer));
             player.tag = "Player";
             Ui("Emitter", player.transform, typeof(ParticleSystem));
             Resources.Register("Prefabs/Player", player);
-            GameObject pointer = Ui("Pointer", null, typeof(BoxCollider), typeof(MeshRenderer), typeof(PointerMover));
-            pointer.GetComponent<BoxCollider>().isTrigger = true;
-            Resources.Register("Prefabs/Pointer", pointer);
+            GameObject flag = Asset("Flag");
+            Ui("FlagPole", flag.transform).transform.localPosition = new Vector3(0f, 2f, 0f);
+            Resources.Register("Prefabs/Flag", flag);
+            Resources.Register("Prefabs/Pointer", Asset("Pointer", typeof(PointerMover)));
+            Resources.Register("Prefabs/Bolt", Asset("Bolt", typeof(BoltSpinner)));
+            Resources.Register("Prefabs/Warp", Asset("Warp", typeof(WarpTrigger)));
+            foreach (string path in new[] { "Cylinders/Colliders/cyl_End", "Cylinders/Colliders/cyl_Side", "Spheres/Colliders/sph_End", "Spheres/Colliders/sph_Side" })
+                Resources.Register("Mazes/" + path, Ui(path.Substring(path.LastIndexOf('/') + 1), null, typeof(MeshRenderer)));
         }
         #endregion
 
@@ -237,12 +249,12 @@ namespace Brirovex.Tests
 
         // The settings loaded as at the start (with the tutorials watched unless one is wanted), then the level
         // scene entered; every "MainLevel" loaded later is built the same way.
-        protected static LevelInputManager StartLevel(int levelId, bool watchTutorials = true, bool pointerIntro = false)
+        protected static LevelInputManager StartLevel(int levelId, bool watchTutorials = true)
         {
             Initializer.InitializeGame();
             if (watchTutorials)
                 foreach (TutorialStatus tutorial in GameValues.TutorialStatusList) SqliteMethods.SetTutorialStatus(tutorial.Id);
-            RegisterLevelPrefabs(pointerIntro);
+            RegisterLevelPrefabs();
             LoadScene("MasterAudio");
             GameValues.LoadLevelId = levelId;
             LevelInputManager manager = null;

@@ -22,7 +22,6 @@ namespace Brirovex.Tests
                 new[] { "Front", "Back", "Left", "Right", "Top", "Bottom" }.Where(side => level.transform.Find(side) != null));
             AssertNear(new Vector3(-1.8f, -1.8f, -3.75f), level.PlayerTransform.position);
             Assert.Equal(Sides.Front, level.CurrentPlayerSide);
-            Assert.NotNull(GameObject.FindWithTag("Finish").transform.Find("FlagPole"));
 
             // the joystick pushed right rolls the player right along the front
             Push(manager, new Vector2(1f, 0f));
@@ -91,7 +90,7 @@ namespace Brirovex.Tests
             int tutorialLoads = 0;
             TutorialManager tutorial = null;
             SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "Tutorials") { tutorialLoads++; tutorial = BuildTutorials(); } };
-            LevelInputManager manager = StartLevel(CubeLevel, watchTutorials: false, pointerIntro: true);
+            LevelInputManager manager = StartLevel(CubeLevel, watchTutorials: false);
             SqliteMethods.SetTutorialStatus((int)TutorialModes.Controls);
             SqliteMethods.SetTutorialStatus((int)TutorialModes.Explore);
 

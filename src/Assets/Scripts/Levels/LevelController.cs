@@ -122,8 +122,7 @@ public class LevelController : MonoBehaviour
         {
             foreach (GeoTransform place in this.CurrentLevel.Assets.BoltTransforms)
             {
-                GameObject bolt = CreateAsset("Prefabs/Bolt", place, "Bolt");
-                AddMissing<BoltSpinner, BoltSpinner>(bolt);
+                CreateAsset("Prefabs/Bolt", place, "Bolt");
             }
         }
 
@@ -168,7 +167,7 @@ public class LevelController : MonoBehaviour
     #region Build Methods
 
     /// <summary>
-    /// Create the player at its start; a blank prefab gets its body, collider, renderer and emitter
+    /// Create the player at its start
     /// </summary>
     private void CreatePlayer()
     {
@@ -176,15 +175,8 @@ public class LevelController : MonoBehaviour
         player.name = "Player";
         player.tag = "Player";
 
-        this.PlayerRB = AddMissing<Rigidbody, Rigidbody>(player);
-        AddMissing<Collider, SphereCollider>(player);
-        this.PlayerRenderer = AddMissing<Renderer, MeshRenderer>(player);
-
-        if (player.transform.childCount == 0)
-        {
-            GameObject emitter = new GameObject("Emitter", typeof(ParticleSystem));
-            emitter.transform.SetParent(player.transform, false);
-        }
+        this.PlayerRB = player.GetComponent<Rigidbody>();
+        this.PlayerRenderer = player.GetComponent<Renderer>();
 
         player.AddComponent<PlayerTriggers>().Controller = this;
 
@@ -203,23 +195,16 @@ public class LevelController : MonoBehaviour
     }
 
     /// <summary>
-    /// Create the flag: tagged "Finish" with its pole's tip as a child
+    /// Create the flag, tagged "Finish"
     /// </summary>
     private void CreateFlag()
     {
         GameObject flag = CreateAsset("Prefabs/Flag", this.CurrentLevel.Assets.FlagTransform, "Flag");
         flag.tag = "Finish";
-
-        if (flag.transform.Find("FlagPole") == null)
-        {
-            GameObject flagPole = new GameObject("FlagPole");
-            flagPole.transform.SetParent(flag.transform, false);
-            flagPole.transform.localPosition = new Vector3(0.0f, 2.0f, 0.0f);
-        }
     }
 
     /// <summary>
-    /// Place a level asset; a blank prefab gets a trigger collider and a renderer
+    /// Place a level asset
     /// </summary>
     /// <returns>The asset</returns>
     /// <param name="path">Prefab path</param>
@@ -232,29 +217,7 @@ public class LevelController : MonoBehaviour
         asset.transform.position = place.GeoPosition;
         asset.transform.rotation = place.GeoRotation;
 
-        if (asset.GetComponent<Collider>() == null)
-        {
-            asset.AddComponent<BoxCollider>().isTrigger = true;
-        }
-
-        AddMissing<Renderer, MeshRenderer>(asset);
-
         return asset;
-    }
-
-    /// <summary>
-    /// The object's component of a type; if it has none, one of the type to add
-    /// </summary>
-    private static T AddMissing<T, TAdded>(GameObject go) where T : Component where TAdded : T
-    {
-        T component = go.GetComponent<T>();
-
-        if (component == null)
-        {
-            component = go.AddComponent<TAdded>();
-        }
-
-        return component;
     }
 
     #endregion
@@ -274,7 +237,7 @@ public class LevelController : MonoBehaviour
         }
 
         this.pointer = CreateAsset("Prefabs/Pointer", path[this.pointerIndex], "Pointer");
-        AddMissing<PointerMover, PointerMover>(this.pointer).PointerContext = PlacementContext.Level;
+        this.pointer.GetComponent<PointerMover>().PointerContext = PlacementContext.Level;
         this.pointer.GetComponent<Renderer>().material.color = GameMethods.GetGameColor(GameValues.GameColor);
 
         this.pointerIndex++;
@@ -286,7 +249,6 @@ public class LevelController : MonoBehaviour
     public void InitWarp()
     {
         this.warp = CreateAsset("Prefabs/Warp", this.CurrentLevel.Assets.WarpStartTransform, "Warp");
-        AddMissing<WarpTrigger, WarpTrigger>(this.warp);
         GameMethods.SetWarpColor(this.warp);
     }
 
@@ -663,6 +625,7 @@ public class LevelController : MonoBehaviour
     private void EndSwitchSides(Sides side)
     {
         CurrentPlayerSide = side;
+        this.enteredSides.RemoveAll(s => s == side);
 
         SetInitialConstraints();
         UpdateCameraLock();
