@@ -57,7 +57,6 @@ namespace UnityEngine
         }
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
         public static Object GetBuiltinResource(Type type, string path) => Load(Path.GetFileNameWithoutExtension(path), type);
-        public static T GetBuiltinResource<T>(string path) where T : Object => (T)GetBuiltinResource(typeof(T), path);
 
         // Prefabs live outside every scene: they are never active and never updated.
         private static class Assets
@@ -80,7 +79,7 @@ namespace UnityEngine
         Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown
     }
 
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
     public static class Application
     {
@@ -199,9 +198,6 @@ namespace UnityEngine
     {
         internal MinMaxGradient startColorValue = new MinMaxGradient(Color.white);
         public ParticleSystemMainModule main => new ParticleSystemMainModule { owner = this };
-        public bool isPlaying { get; private set; }
-        public void Play() => isPlaying = true;
-        public void Stop() => isPlaying = false;
 
         public struct MinMaxGradient
         {
@@ -224,8 +220,8 @@ namespace UnityEngine
     [Flags]
     public enum RigidbodyConstraints
     {
-        None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32,
-        FreezeRotationZ = 64, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126
+        None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezePosition = 14, FreezeRotation = 112,
+        FreezeAll = 126
     }
 
     public class Rigidbody : Component
@@ -358,6 +354,5 @@ namespace UnityEngine
         public bool isPlaying => startedAt >= 0f && clip != null && (loop || time < clip.length);
         public void Play() => startedAt = Time.time;
         public void Stop() => startedAt = -1f;
-        public void Pause() => startedAt = -1f;
     }
 }

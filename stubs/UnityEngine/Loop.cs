@@ -77,7 +77,6 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine) => EngineLoop.Start(this, routine, null);
 
         public void StopCoroutine(string methodName) => Stop(c => c.methodName == methodName);
-        public void StopCoroutine(IEnumerator routine) => Stop(c => c.routine == routine);
         public void StopCoroutine(Coroutine routine) => Stop(c => c == routine);
         public void StopAllCoroutines() => Stop(c => true);
         private void Stop(Func<Coroutine, bool> which)

@@ -17,7 +17,6 @@ namespace UnityEngine
             return an || bn ? an && bn : ReferenceEquals(a, b);
         }
         public static bool operator !=(Object a, Object b) => !(a == b);
-        public static implicit operator bool(Object o) => o != null;
         public override bool Equals(object o) => ReferenceEquals(this, o);
         public override int GetHashCode() => base.GetHashCode();
         public override string ToString() => name;
@@ -31,20 +30,6 @@ namespace UnityEngine
             T copy = Instantiate(original);
             GameObject go = (copy as GameObject) ?? (copy as Component)?.gameObject;
             go?.transform.SetParent(parent, worldPositionStays);
-            return copy;
-        }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            T copy = Instantiate(original);
-            Transform t = (copy as GameObject)?.transform ?? (copy as Component)?.transform;
-            if (t != null) { t.position = position; t.rotation = rotation; }
-            return copy;
-        }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
-        {
-            T copy = Instantiate(original, parent);
-            Transform t = (copy as GameObject)?.transform ?? (copy as Component)?.transform;
-            if (t != null) { t.position = position; t.rotation = rotation; }
             return copy;
         }
         public static Object Instantiate(Object original)
@@ -67,7 +52,7 @@ namespace UnityEngine
             .OfType<T>().FirstOrDefault(c => !(c is Component k) || k.gameObject.activeInHierarchy);
     }
 
-    public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
+    public enum PrimitiveType { Cube }
 
     public class GameObject : Object
     {
@@ -75,7 +60,6 @@ namespace UnityEngine
         internal SceneData sceneData;
         private bool active = true;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name, params Type[] types)
         {
             this.name = name;
@@ -91,11 +75,9 @@ namespace UnityEngine
         public GameObject gameObject => this;
         public int layer { get; set; }
         public string tag { get; set; } = "Untagged";
-        public Scene scene => new Scene(sceneData);
         public bool activeSelf => active;
         public bool activeInHierarchy => !destroyed && active && (transform.parent == null
             ? sceneData != null && sceneData.isLoaded : transform.parent.gameObject.activeInHierarchy);
-        public bool CompareTag(string t) => tag == t;
 
         public void SetActive(bool value)
         {
@@ -109,13 +91,11 @@ namespace UnityEngine
         public Component AddComponent(Type type)
         {
             foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type req in new[] { r.m_Type0, r.m_Type1 })
-                    if (req != null && GetComponent(req) == null) AddComponent(req);
+                if (GetComponent(r.m_Type0) == null) AddComponent(r.m_Type0);
             if (type == typeof(Transform) || type == typeof(RectTransform)) return transform;
             Component c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;
             components.Add(c);
-            c.OnAdded();
             if (c is MonoBehaviour mb) EngineLoop.Added(mb);
             return c;
         }
@@ -177,9 +157,7 @@ namespace UnityEngine
         {
             GameObject g = new GameObject(type.ToString());
             g.AddComponent<MeshRenderer>();
-            if (type == PrimitiveType.Cube) g.AddComponent<BoxCollider>();
-            else if (type == PrimitiveType.Sphere) g.AddComponent<SphereCollider>();
-            else g.AddComponent<MeshCollider>();
+            g.AddComponent<BoxCollider>();
             return g;
         }
 
@@ -227,18 +205,11 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
         public new string name { get => gameObject.name; set => gameObject.name = value; }
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
         public bool CompareTag(string t) => gameObject.tag == t;
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
-        public Component GetComponent(string typeName) => gameObject.GetComponent(typeName);
-        public T[] GetComponents<T>() => gameObject.GetComponents<T>();
         public T GetComponentInChildren<T>(bool includeInactive = false) => gameObject.GetComponentInChildren<T>(includeInactive);
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
         public T GetComponentInParent<T>() => gameObject.GetComponentInParent<T>();
-        public void SendMessage(string methodName, object value = null) => gameObject.SendMessage(methodName, value);
 
-        internal virtual void OnAdded() { }
         internal virtual Component CloneComponent() => (Component)MemberwiseClone();
 
         // After a deep copy, fields that point into the copied tree point at the copies.
@@ -270,7 +241,7 @@ namespace UnityEngine
         public bool isActiveAndEnabled => enabled && gameObject.activeInHierarchy;
     }
 
-    public enum Space { World, Self }
+    public enum Space { Self }
 
     public class Transform : Component, System.Collections.IEnumerable
     {
@@ -296,7 +267,6 @@ namespace UnityEngine
             return t;
         }
 
-        public void SetParent(Transform newParent) => SetParent(newParent, true);
         public void SetParent(Transform newParent, bool worldPositionStays)
         {
             Vector3 pos = position, scale = lossyScale;
@@ -346,11 +316,7 @@ namespace UnityEngine
         }
         public Vector3 TransformDirection(Vector3 d) => rotation * d;
         public Vector3 TransformDirection(float x, float y, float z) => TransformDirection(new Vector3(x, y, z));
-        public void Rotate(Vector3 euler, Space space = Space.Self)
-        {
-            Quaternion q = Quaternion.Euler(euler);
-            rotation = space == Space.Self ? rotation * q : q * rotation;
-        }
+        public void Rotate(Vector3 euler, Space space = Space.Self) => rotation = rotation * Quaternion.Euler(euler);
         public void RotateAround(Vector3 point, Vector3 axis, float angle)
         {
             Quaternion q = Quaternion.AngleAxis(angle, axis);
@@ -378,8 +344,7 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
-        public Type m_Type0, m_Type1;
+        public Type m_Type0;
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-ins for the services that can't run here: ads (UnityEngine.Advertisements), billing (UnityEngine.Purchasing)
-// and the PreciseLocale plugin. No ad is ever ready and every purchase is declined, unless a test's own call says
-// otherwise. Nothing is invented: no prices, no receipts.
+// and the PreciseLocale plugin. No ad is ever ready. The billing service declines every purchase and gives no prices;
+// only a test's own call may approve one. Nothing is invented: no prices, no receipts.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -17,34 +17,23 @@ namespace UnityEngine.Advertisements
 
     public static class Advertisement
     {
-        private static ShowResult? next;
-
-        /// <summary>For a test only: the next ad is ready and ends with this result.</summary>
-        public static void SetNextResultForTest(ShowResult result) => next = result;
-
         public static void Initialize(string gameId, bool testMode = false) { }
-        public static bool IsReady() => next.HasValue;
-        public static void Show(string placementId, ShowOptions options)
-        {
-            ShowResult result = next ?? ShowResult.Failed;
-            next = null;
-            options?.resultCallback?.Invoke(result);
-        }
+        public static bool IsReady() => false;
+        public static void Show(string placementId, ShowOptions options) => options?.resultCallback?.Invoke(ShowResult.Failed);
     }
 }
 
 namespace UnityEngine.Purchasing
 {
-    public enum ProductType { Consumable, NonConsumable, Subscription }
-    public enum PurchaseProcessingResult { Complete, Pending }
-    public enum PurchaseFailureReason { PurchasingUnavailable, ExistingPurchasePending, ProductUnavailable, SignatureInvalid, UserCancelled, PaymentDeclined, DuplicateTransaction, Unknown }
-    public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable, AppNotKnown }
+    public enum ProductType { Consumable, NonConsumable }
+    public enum PurchaseProcessingResult { Complete }
+    public enum PurchaseFailureReason { ProductUnavailable, PaymentDeclined }
+    public enum InitializationFailureReason { }
 
     public class ProductDefinition
     {
         public string id { get; }
-        public ProductType type { get; }
-        public ProductDefinition(string id, ProductType type) { this.id = id; this.type = type; }
+        public ProductDefinition(string id) { this.id = id; }
     }
 
     public class ProductMetadata
@@ -99,7 +88,7 @@ namespace UnityEngine.Purchasing
         public static ConfigurationBuilder Instance(StandardPurchasingModule module) => new ConfigurationBuilder();
         public ConfigurationBuilder AddProduct(string id, ProductType type)
         {
-            products.Add(new ProductDefinition(id, type));
+            products.Add(new ProductDefinition(id));
             return this;
         }
     }

@@ -18,7 +18,6 @@ namespace UnityEngine.Events
     {
         private readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
         public void AddListener(UnityAction<T0> call) => listeners.Add(call);
-        public void Invoke(T0 arg0) { foreach (UnityAction<T0> a in listeners.ToArray()) a(arg0); }
     }
 }
 
@@ -91,10 +90,7 @@ namespace UnityEngine.UI
         public float value { get; set; }
     }
 
-    public class InputField : Selectable
-    {
-        public string text { get; set; } = string.Empty;
-    }
+    public class InputField : Selectable { }
 
     public class ScrollRect : EventSystems.UIBehaviour
     {
