@@ -80,7 +80,6 @@ namespace Brirovex
             return MoveDirections.None;
         }
 
-        #region level play
         // the level's title: its shape and its number on the shape's map
         public static string GetLevelText(Geometries geometry, int levelId)
         {
@@ -129,15 +128,29 @@ namespace Brirovex
         }
 
         // the level's button icons, on or off
-        public static Sprite GetExploreSprite(bool on) => GetToggleSprite("Explore", on);
-        public static Sprite GetSpinSprite(bool on) => GetToggleSprite("Spin", on);
-        public static Sprite GetPanSprite(bool on) => GetToggleSprite("Pan", on);
-        public static Sprite GetBoltSprite(bool on) => GetToggleSprite("Bolt", on);
+        public static Sprite GetExploreSprite(bool on)
+        {
+            return GetToggleSprite("Explore", on);
+        }
+
+        public static Sprite GetSpinSprite(bool on)
+        {
+            return GetToggleSprite("Spin", on);
+        }
+
+        public static Sprite GetPanSprite(bool on)
+        {
+            return GetToggleSprite("Pan", on);
+        }
+
+        public static Sprite GetBoltSprite(bool on)
+        {
+            return GetToggleSprite("Bolt", on);
+        }
 
         private static Sprite GetToggleSprite(string name, bool on)
         {
             return Resources.Load<Sprite>("Sprites/UI/Round_" + name + (on ? "On" : "Off"));
         }
-        #endregion
     }
 }

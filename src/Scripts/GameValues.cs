@@ -44,7 +44,6 @@ namespace Brirovex
         public static AudioController AudioControllerRef;
         public static Purchaser PurchaserRef;
 
-        #region level play
         // the level being played, and its canvas while a tutorial covers it
         public static LevelInputManager RefLevelInputManager;
         public static Canvas RefLevelCanvas;
@@ -58,6 +57,5 @@ namespace Brirovex
 
         // ads: the game id they were initialised with (null: not initialised)
         public static string AdsRef;
-        #endregion
     }
 }

@@ -9,6 +9,9 @@ namespace Brirovex
     /// </summary>
     public static class Initializer
     {
+        // the game's id with the ads service
+        private const string AdsGameId = "brirovex";
+
         private static bool isConnected;
 
         public static IEnumerator CheckInternetConnection()
@@ -70,10 +73,5 @@ namespace Brirovex
                 GameValues.AdsRef = AdsGameId;
             }
         }
-
-        #region level play
-        // the game's id with the ads service
-        private const string AdsGameId = "brirovex";
-        #endregion
     }
 }

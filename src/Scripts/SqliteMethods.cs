@@ -116,7 +116,13 @@ namespace Brirovex
         }
         #endregion
 
-        public static string DatabasePath => Path.Combine(Application.persistentDataPath, DatabaseName);
+        public static string DatabasePath
+        {
+            get
+            {
+                return Path.Combine(Application.persistentDataPath, DatabaseName);
+            }
+        }
 
         // A new file gets the schema and the seed rows, all at once.
         private static SQLiteConnection Open()
@@ -161,23 +167,46 @@ namespace Brirovex
         }
 
         // start
-        public static int CountStartup()
+        public static void CountStartup()
         {
-            int count = 0;
-            UpdateSettings(s => count = ++s.StartupCount);
-            return count;
+            UpdateSettings(s => s.StartupCount++);
         }
-        public static int GetStartupCount() => GetSettings().StartupCount;
-        public static void SetFirstStartDone() => UpdateSettings(s => s.FirstStart = false);
-        public static void SetAgreement() => UpdateSettings(s => s.Agreement = true);
+        public static int GetStartupCount()
+        {
+            return GetSettings().StartupCount;
+        }
+
+        public static void SetFirstStartDone()
+        {
+            UpdateSettings(s => s.FirstStart = false);
+        }
+
+        public static void SetAgreement()
+        {
+            UpdateSettings(s => s.Agreement = true);
+        }
 
         // language
-        public static int GetLanguageId() => GetSettings().LanguageId;
-        public static void SetLanguageId(int languageId) => UpdateSettings(s => s.LanguageId = languageId);
+        public static int GetLanguageId()
+        {
+            return GetSettings().LanguageId;
+        }
+
+        public static void SetLanguageId(int languageId)
+        {
+            UpdateSettings(s => s.LanguageId = languageId);
+        }
 
         // options
-        public static bool GetShowFullIntro() => GetSettings().ShowFullIntro == 1;
-        public static void SetShowFullIntro(int showFullIntro) => UpdateSettings(s => s.ShowFullIntro = showFullIntro);
+        public static bool GetShowFullIntro()
+        {
+            return GetSettings().ShowFullIntro == 1;
+        }
+
+        public static void SetShowFullIntro(int showFullIntro)
+        {
+            UpdateSettings(s => s.ShowFullIntro = showFullIntro);
+        }
 
         public static void SetMusicPref(int musicPref)
         {
@@ -210,18 +239,42 @@ namespace Brirovex
         }
 
         // options "reset": the next start is a first start again
-        public static void ResetFirstStart() => UpdateSettings(s => s.FirstStart = true);
+        public static void ResetFirstStart()
+        {
+            UpdateSettings(s => s.FirstStart = true);
+        }
 
         // rate the game
-        public static bool GetHasUserRatedGame() => GetSettings().HasUserRatedGame;
-        public static void SetHasUserRatedGame() => UpdateSettings(s => s.HasUserRatedGame = true);
+        public static bool GetHasUserRatedGame()
+        {
+            return GetSettings().HasUserRatedGame;
+        }
+
+        public static void SetHasUserRatedGame()
+        {
+            UpdateSettings(s => s.HasUserRatedGame = true);
+        }
         // how many times "Later" was chosen
-        public static int GetHasUserRatedId() => GetSettings().HasUserRatedId;
-        public static void SetHasUserRatedId() => UpdateSettings(s => s.HasUserRatedId++);
+        public static int GetHasUserRatedId()
+        {
+            return GetSettings().HasUserRatedId;
+        }
+
+        public static void SetHasUserRatedId()
+        {
+            UpdateSettings(s => s.HasUserRatedId++);
+        }
 
         // purchases: what an approved product gives (written by the Purchaser)
-        public static void AddPointerCount(int count) => UpdateSettings(s => s.PointerCount += count);
-        public static void AddWarpCount(int count) => UpdateSettings(s => s.WarpCount += count);
+        public static void AddPointerCount(int count)
+        {
+            UpdateSettings(s => s.PointerCount += count);
+        }
+
+        public static void AddWarpCount(int count)
+        {
+            UpdateSettings(s => s.WarpCount += count);
+        }
 
         public static void SetInfiniteSpeed()
         {
@@ -287,7 +340,6 @@ namespace Brirovex
             }
         }
 
-        #region level play
         // A geometry size variant; the dimensions mean what LevelMethods' constructor reads: a cube's or plane's
         // width, height and depth, a cylinder's or disc's radius and half length, a sphere's diameter.
         [Table("GeometrySizes")]
@@ -336,9 +388,28 @@ namespace Brirovex
                 Geometries shape = (Geometries)category.Id;
                 for (int variant = 0; variant < 8; variant++)
                 {
-                    float size = shape == Geometries.Cylinder ? 3f + variant : shape == Geometries.Disc ? 4f + variant
-                        : shape == Geometries.Plane ? 8f + 2f * variant : 6f + 2f * variant;
-                    float depth = shape == Geometries.Plane ? 1f : shape == Geometries.Disc ? 0.5f : size;
+                    float size;
+                    float depth;
+                    if (shape == Geometries.Cylinder)
+                    {
+                        size = 3f + variant;
+                        depth = size;
+                    }
+                    else if (shape == Geometries.Disc)
+                    {
+                        size = 4f + variant;
+                        depth = 0.5f;
+                    }
+                    else if (shape == Geometries.Plane)
+                    {
+                        size = 8f + 2f * variant;
+                        depth = 1f;
+                    }
+                    else
+                    {
+                        size = 6f + 2f * variant;
+                        depth = size;
+                    }
                     db.Insert(new GeometrySizes { Id = FirstGeometryId(shape) + variant, DimX = size, DimY = size, DimZ = depth });
                 }
             }
@@ -354,9 +425,22 @@ namespace Brirovex
                 Vector3 player = surface + Vector3.one * 0.75f;
                 float a = surface.x * 0.6f;
 
-                Sides flagSide = shape == Geometries.Cube ? Sides.Right : shape == Geometries.Cylinder ? Sides.Top : Sides.Back;
-                Vector2 flagPoint = shape == Geometries.Cube ? new Vector2(a, -a) : shape == Geometries.Cylinder ? Vector2.zero
-                    : shape == Geometries.Sphere ? Vector2.zero : new Vector2(-a, -a);
+                Sides flagSide = Sides.Back;
+                Vector2 flagPoint = new Vector2(-a, -a);
+                if (shape == Geometries.Cube)
+                {
+                    flagSide = Sides.Right;
+                    flagPoint = new Vector2(a, -a);
+                }
+                else if (shape == Geometries.Cylinder)
+                {
+                    flagSide = Sides.Top;
+                    flagPoint = Vector2.zero;
+                }
+                else if (shape == Geometries.Sphere)
+                {
+                    flagPoint = Vector2.zero;
+                }
 
                 var assets = new[]
                 {
@@ -397,8 +481,16 @@ namespace Brirovex
                 rotation = Vector3.zero;
             return new Assets
             {
-                LevelId = levelId, AssetType = (int)type, Sequence = sequence, Side = (int)side,
-                PosX = position.x, PosY = position.y, PosZ = position.z, RotX = rotation.x, RotY = rotation.y, RotZ = rotation.z,
+                LevelId = levelId,
+                AssetType = (int)type,
+                Sequence = sequence,
+                Side = (int)side,
+                PosX = position.x,
+                PosY = position.y,
+                PosZ = position.z,
+                RotX = rotation.x,
+                RotY = rotation.y,
+                RotZ = rotation.z,
             };
         }
 
@@ -411,9 +503,17 @@ namespace Brirovex
                 GeometrySizes size = db.Get<GeometrySizes>(row.GeometryId);
                 var level = new Level
                 {
-                    Id = row.Id, Category = row.Category, Difficulty = row.Difficulty,
-                    TwoStarTime = row.TwoStarTime, ThreeStarTime = row.ThreeStarTime, BestTime = row.BestTime, HighScore = row.HighScore,
-                    StarCount = row.StarCount, IsCompleted = row.IsCompleted, WarpUsed = row.WarpUsed, BoltUsed = row.BoltUsed,
+                    Id = row.Id,
+                    Category = row.Category,
+                    Difficulty = row.Difficulty,
+                    TwoStarTime = row.TwoStarTime,
+                    ThreeStarTime = row.ThreeStarTime,
+                    BestTime = row.BestTime,
+                    HighScore = row.HighScore,
+                    StarCount = row.StarCount,
+                    IsCompleted = row.IsCompleted,
+                    WarpUsed = row.WarpUsed,
+                    BoltUsed = row.BoltUsed,
                     Geometry = new Geometry
                     {
                         GeometryType = (Geometries)row.Category,
@@ -473,10 +573,25 @@ namespace Brirovex
         }
 
         // pointer sets and warps left
-        public static int GetPointerCount() => GetSettings().PointerCount;
-        public static int GetWarpCount() => GetSettings().WarpCount;
-        public static void SetPointerCountMinus1() => UpdateSettings(s => s.PointerCount--);
-        public static void SetWarpCountMinus1() => UpdateSettings(s => s.WarpCount--);
+        public static int GetPointerCount()
+        {
+            return GetSettings().PointerCount;
+        }
+
+        public static int GetWarpCount()
+        {
+            return GetSettings().WarpCount;
+        }
+
+        public static void SetPointerCountMinus1()
+        {
+            UpdateSettings(s => s.PointerCount--);
+        }
+
+        public static void SetWarpCountMinus1()
+        {
+            UpdateSettings(s => s.WarpCount--);
+        }
 
         // 0 standard, 1 perspective
         public static void SetCameraMode(int cameraMode)
@@ -506,6 +621,5 @@ namespace Brirovex
             }
             GameValues.AllTutorialsWatched = GameValues.TutorialStatusList.All(t => t.HasWatched);
         }
-        #endregion
     }
 }
