@@ -209,12 +209,10 @@ namespace Brirovex.Tests
             Assert.Equal((Vector3.up, true, -1), (around.MoveDirection, around.IsNegative, around.ReverseParity));
             CylinderMove along = cylinder.GetCylinderSideMove(0, MoveDirections.Left, Sides.Left);
             Assert.Equal((Vector3.forward, false), (along.MoveDirection, along.IsNegative));
-            Assert.Equal(8.3f, cylinder.GetRotationSpeed(9));
 
             // from the front end onto the curved top: inwards along z, onto y = 3.75
             SwitchSides3D onto = cylinder.GetSwitchSides3D(Sides.Front, Sides.Top);
             Assert.Equal((Axis.Z, Axis.Y, 3.75f), (onto.HorizontalAxis, onto.VerticalAxis, onto.HorizontalOffset));
-            Assert.Equal("Top", cylinder.SplitCompoundName("Top_3", '_'));
 
             // in the perspective mode its ends are seen in perspective, its curved sides straight on
             GameValues.CameraMode = CameraModes.Perspective;

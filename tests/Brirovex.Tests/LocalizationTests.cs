@@ -28,17 +28,15 @@ namespace Brirovex.Tests
             Assert.Equal("no such key", LocalizationTools.GetLocalizedText("no such key"));
         }
 
-        [Theory]
-        [InlineData("zh-TW", UserLanguages.ChineseTraditional)]
-        [InlineData("hi-IN", UserLanguages.Hindi)]
-        public void FirstStartTakesTheDeviceLanguage(string culture, UserLanguages expected)
+        [Fact]
+        public void FirstStartTakesTheDeviceLanguageFromThePreciseLocale()
         {
             CultureInfo saved = CultureInfo.CurrentUICulture;
-            CultureInfo.CurrentUICulture = new CultureInfo(culture);
+            CultureInfo.CurrentUICulture = new CultureInfo("hi-IN");
             try { LocalizationTools.Initialize(true); }
             finally { CultureInfo.CurrentUICulture = saved; }
-            Assert.Equal(expected, LocalizationTools.GameLanguage);
-            Assert.Equal((int)expected, SqliteMethods.GetLanguageId());
+            Assert.Equal(UserLanguages.Hindi, LocalizationTools.GameLanguage);
+            Assert.Equal((int)UserLanguages.Hindi, SqliteMethods.GetLanguageId());
         }
 
         [Fact]

@@ -102,7 +102,7 @@ namespace Brirovex.Tests
         private static RectTransform ErrorPanel(Transform parent)
         {
             GameObject error = Img("ErrorPanel", parent);
-            Txt("Message", error.transform, "c or gc");
+            Txt("Message", error.transform, "utcyr");
             Box("OkButton", error.transform, "ok");
             return (RectTransform)error.transform;
         }
@@ -244,7 +244,7 @@ namespace Brirovex.Tests
             Txt("Text", Btn("Shop", t).transform, "shop");
             Txt("Text", Btn("Options", t).transform, "options");
             Btn("Language", t);
-            Img("Cover", Txt("Classic", t, "classic").transform);
+            Img("Cover", Txt("Classic", t, "c or gc").transform);
             for (int i = 0; i < 3; i++) Ui("PanelParent" + i, t);
             return Script<MainMenuManager>(canvas, m => m.FadePanel = fade);
         }

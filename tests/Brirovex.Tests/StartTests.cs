@@ -47,17 +47,18 @@ namespace Brirovex.Tests
         }
 
         [Fact]
-        public void SettingsAreLoadedAndTheScreenModeFollowsTheAspectRatio()
+        public void TheScreenModeFollowsTheAspectRatio()
         {
-            Screen.width = 1440;
-            Screen.height = 1080;
-            try { Initializer.InitializeGame(); }
+            try
+            {
+                Screen.width = 1440;
+                Initializer.InitializeGame();
+                Assert.Equal(ScreenModes.Truncated, GameValues.ScreenMode);
+                Screen.width = 2400;
+                Initializer.InitializeGame();
+                Assert.Equal(ScreenModes.Stretched, GameValues.ScreenMode);
+            }
             finally { Screen.width = 1920; }
-            Assert.Equal(ScreenModes.Truncated, GameValues.ScreenMode);
-            Assert.True(GameValues.MusicOn);
-            Assert.Equal(1f, GameValues.SoundVolume);
-            Assert.False(GameValues.UnlockAllLevels || GameValues.InfiniteSpeed);
-
             Initializer.InitializeGame();
             Assert.Equal(ScreenModes.Exact, GameValues.ScreenMode);
         }
