@@ -171,6 +171,7 @@ namespace Brirovex
         {
             UpdateSettings(s => s.StartupCount++);
         }
+
         public static int GetStartupCount()
         {
             return GetSettings().StartupCount;
