@@ -124,12 +124,12 @@ namespace Brirovex
             }
         }
 
-        // A new file gets the schema and the seed rows, all at once.
+        // A database without its schema (a new file, or one left empty by a first start cut short) gets the
+        // schema and the seed rows, all at once.
         private static SQLiteConnection Open()
         {
-            bool isNew = !File.Exists(DatabasePath);
             var db = new SQLiteConnection(DatabasePath);
-            if (isNew)
+            if (db.GetTableInfo("Settings").Count == 0)
             {
                 db.RunInTransaction(() =>
                 {

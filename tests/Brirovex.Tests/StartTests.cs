@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -13,6 +14,8 @@ namespace Brirovex.Tests
         [Fact]
         public void FirstStartAsksForTheAgreementInTheDeviceLanguageAndTheNextStartGoesStraightToTheMenu()
         {
+            // a first start closed before its database was made left the file empty: this is a first start all the same
+            File.WriteAllBytes(Path.Combine(Directory.CreateDirectory(DataPath).FullName, "brirovex.db"), new byte[0]);
             CultureInfo culture = CultureInfo.CurrentUICulture;
             CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
             try
