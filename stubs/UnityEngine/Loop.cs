@@ -199,7 +199,7 @@ namespace UnityEngine
             if (now == wasActive) return;
             foreach (GameObject g in go.SelfAndDescendants().ToList())
             {
-                if (!g.activeSelf) continue;
+                if (g != go && !g.activeSelf) continue;
                 foreach (MonoBehaviour mb in g.components.OfType<MonoBehaviour>().ToList())
                 {
                     if (now) Wake(mb);
