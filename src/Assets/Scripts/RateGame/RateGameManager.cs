@@ -225,7 +225,8 @@ public class RateGameManager : MonoBehaviour {
         else {
             SqliteMethods.SetHasUserRatedGame();
             StartCoroutine("HideRatePanel");
-            yield return new WaitForSeconds(0.4f);
+            // within the hide, which ends by deactivating this object and so this coroutine
+            yield return new WaitForSeconds(0.2f);
             Application.OpenURL(url);
         }
     }
