@@ -2396,7 +2396,11 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
                 break;
             case ShowResult.Finished:
                 this.starCount++;
-                levelController.CurrentLevel.StarCount = this.starCount;
+
+                if (this.starCount > levelController.CurrentLevel.StarCount)
+                {
+                    levelController.CurrentLevel.StarCount = this.starCount;
+                }
 
                 SqliteMethods.SetLevelValues(levelController.CurrentLevel);
 
