@@ -20,6 +20,9 @@ public class ButtonAnimator : MonoBehaviour, IPointerUpHandler, IPointerDownHand
     private bool started;
         
     void Start() {
+        if (started) {
+            return;
+        }
 		rectTransform = gameObject.GetComponent<RectTransform>();
         initialPosition = rectTransform.anchoredPosition;
         initialSize = rectTransform.sizeDelta;

@@ -159,7 +159,7 @@ namespace Brirovex.Tests
             GameObject ui = Ui("UiCanvas", canvasBase.transform, typeof(Canvas));
             Transform t = ui.transform;
             Img("Background", t);
-            Btn("Pause", t);
+            Btn("Pause", t).GetComponent<ButtonAnimator>().AudioOnPress = true;
             Btn("Explore", t);
             for (int i = 3; i < 14; i++) Ui("Parent" + i, t);
             GameObject start = StartPanel(t);

@@ -52,10 +52,11 @@ namespace Brirovex.Tests
             LevelController level = Play(manager);
             PauseManager pause = manager.UiCanvas.GetChild(7).GetComponentInChildren<PauseManager>(true);
 
-            // paused, the panel covers the level, which is hidden
+            // paused, the panel covers the level, which is hidden; the pause button, slid in at the start, has one press sound
             manager.PauseBtnClicked();
             Assert.True(RunUntil(() => !manager.LevelRoot.activeSelf));
             Assert.True(pause.gameObject.activeSelf);
+            Assert.Single(manager.UiCanvas.GetChild(1).gameObject.GetComponents<AudioSource>());
 
             // music and the level timer off, saved; the timer leaves the level
             pause.MusicBtnClicked();
