@@ -189,7 +189,7 @@ namespace Brirovex
                         return "Akzeptieren";
 
                     case UserLanguages.Italian:
-                        return "Menerima";
+                        return "Accetta";
 
                     case UserLanguages.Japanese:
                         return "同意する";

@@ -23,6 +23,8 @@ namespace Brirovex.Tests
         {
             LocalizationTools.GameLanguage = UserLanguages.German;
             Assert.Equal("Bewerte unser Spiel", LocalizationTools.GetLocalizedText("Rate Our Game"));
+            LocalizationTools.GameLanguage = UserLanguages.Italian;
+            Assert.Equal("Accetta", LocalizationTools.GetLocalizedText("accept"));
             LocalizationTools.GameLanguage = UserLanguages.Unknown;
             Assert.Equal("Rate Our Game", LocalizationTools.GetLocalizedText("rate our game"));
             Assert.Equal("no such key", LocalizationTools.GetLocalizedText("no such key"));
