@@ -2184,12 +2184,7 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
 
         if (SceneCamera.orthographic)
         {
-            if (deltaMagnitudeDiff < 0.1f)
-            {
-                deltaMagnitudeDiff = 0.1f;
-            }
-
-            SceneCamera.orthographicSize += deltaMagnitudeDiff;
+            SceneCamera.orthographicSize = Mathf.Clamp(SceneCamera.orthographicSize + deltaMagnitudeDiff, CameraMinFov, CameraMaxFov);
         }
         else
         {
