@@ -54,7 +54,7 @@ public class AudioController : MonoBehaviour {
 
     private IEnumerator SwitchAfterIntro() {
         while (true) {
-            if (!masterSource.isPlaying) {
+            if (!masterSource.isPlaying && GameValues.MusicOn) {
                 masterSource.clip = menuClip;
                 masterSource.loop = true;
                 masterSource.Play();
