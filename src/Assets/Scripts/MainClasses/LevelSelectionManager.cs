@@ -791,7 +791,7 @@ public class LevelSelectionManager : MonoBehaviour
                 cylindersLocked = false;
                 showAchievement = true;
             }
-            else if (spheresLocked && totalStars >= 200)
+            if (spheresLocked && totalStars >= 200)
             {
                 //If achieved 200 stars unlock spheres
                 spheresLocked = false;
@@ -1799,7 +1799,7 @@ public class LevelSelectionManager : MonoBehaviour
                 int index = 0;
                 if (numList.Count > 1)
                 {
-                    index = UnityEngine.Random.Range(0, numList.Count - 1);
+                    index = UnityEngine.Random.Range(0, numList.Count);
                 }
 
                 int value = numList[index];
