@@ -169,7 +169,7 @@ public class MainMenuManager : MonoBehaviour {
 
 		//* go ahead and guarantee not shown for unknown languages
 		classicText.gameObject.SetActive(false);
-		titleOverlay.gameObject.SetActive(false);
+		titleOverlay.gameObject.SetActive(ShowTitleOverlay());
 	}
 
 	void Start () {
