@@ -127,6 +127,7 @@ namespace Brirovex
                 case "is":
                     myLanguage = UserLanguages.Icelandic;
                     break;
+                case "in":
                 case "id":
                     myLanguage = UserLanguages.Indonesian;
                     break;

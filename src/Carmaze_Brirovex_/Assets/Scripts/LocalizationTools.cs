@@ -1124,7 +1124,7 @@ namespace Brirovex
 	                        return "Sledujte video a získejte několik ukazatelů";
 	                    }
 	                case UserLanguages.Danish: {
-	                        return "Bekijk een video en krijg wat pijlen";
+	                        return "Se en video og få nogle pile";
 	                    }
 	                case UserLanguages.Dutch: {
 	                        return "Bekijk een video en krijg enkele tips";
