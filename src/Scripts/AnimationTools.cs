@@ -407,7 +407,7 @@ namespace Brirovex
 
                 for(int i = 0; i < 4; i++)
                 {
-                    Color lerpedColor = Color.Lerp(fadedColor, fullColor, fadeTime);
+                    Color lerpedColor = Color.Lerp(fullColor, fadedColor, fadeTime);
                     image.color = lerpedColor;
                     fadeTime += 0.25f;
                     yield return new WaitForFixedUpdate();
