@@ -879,7 +879,7 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
             if (GameValues.CameraMode == CameraModes.Perspective)
             {
                 //Make panel icon tilted because we go right into the perspective mode
-                Transform perspectiveButton = this.PlayPanel.GetChild(1).GetComponent<Transform>();
+                Transform perspectiveButton = this.PlayPanel.GetChild(1).GetChild(0).GetComponent<Transform>();
                 perspectiveButton.rotation = Quaternion.Euler(0.0f, 0.0f, -35.0f);
 
                 if (animatedStart)
