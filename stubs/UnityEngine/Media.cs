@@ -75,5 +75,7 @@ namespace UnityEngine
         public override bool keepWaiting => !((IAsyncResult)request).AsyncWaitHandle.WaitOne(client.Timeout);
         public string error => !isDone ? null : request.IsFaulted ? (request.Exception.InnerException ?? request.Exception).Message
             : request.IsCanceled ? "Request timed out" : null;
+        // Releases the answered request's wait handle.
+        public void Dispose() => request.Dispose();
     }
 }

@@ -1053,6 +1053,7 @@ public class OptionsManager : MonoBehaviour
         {
             Application.OpenURL(url);
         }
+        www.Dispose();
     }
 
     public void HelpBtnClicked()

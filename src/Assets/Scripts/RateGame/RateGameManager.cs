@@ -229,6 +229,7 @@ public class RateGameManager : MonoBehaviour {
             yield return new WaitForSeconds(0.2f);
             Application.OpenURL(url);
         }
+        www.Dispose();
     }
 
     public void OkButtonClicked() {

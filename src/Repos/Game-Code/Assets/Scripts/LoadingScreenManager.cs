@@ -214,6 +214,7 @@ public class LoadingScreenManager : MonoBehaviour {
 		} else {
 			Application.OpenURL (url);
 		}
+		checkSite.Dispose();
 	}
 
 
