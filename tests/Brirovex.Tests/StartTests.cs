@@ -15,7 +15,8 @@ namespace Brirovex.Tests
         public void FirstStartAsksForTheAgreementInTheDeviceLanguageAndTheNextStartGoesStraightToTheMenu()
         {
             // a first start closed before its database was made left the file empty: this is a first start all the same
-            File.WriteAllBytes(Path.Combine(Directory.CreateDirectory(DataPath).FullName, "brirovex.db"), new byte[0]);
+            Directory.CreateDirectory(DataPath);
+            File.WriteAllBytes(SqliteMethods.DatabasePath, new byte[0]);
             CultureInfo culture = CultureInfo.CurrentUICulture;
             CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
             try
