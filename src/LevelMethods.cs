@@ -16,7 +16,7 @@ namespace Brirovex
         public float playerOffsetZ;
 
         public float SphereOffset;
-        public float SphereOffsetX2;
+        public float SphereOffsetX5;
 
         public float CrossSection;
 
@@ -63,7 +63,7 @@ namespace Brirovex
 
                 case Geometries.Sphere:
                     SphereOffset = Mathf.Abs(geomDimensions.x / 2 + playerOffsetSpacing);
-                    SphereOffsetX2 = SphereOffset * 5;
+                    SphereOffsetX5 = SphereOffset * 5;
                     CrossSection = geomDimensions.x;
                     break;
 
