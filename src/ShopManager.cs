@@ -436,9 +436,9 @@ public class ShopManager : MonoBehaviour
         float alpha = 0.1f;
         for (int i = 0; i < 10; i++)
         {
-            float pos = Mathf.Clamp01(alpha);
-            overlayColor.a = pos;
-            shopColor.a = pos;
+            float clampedAlpha = Mathf.Clamp01(alpha);
+            overlayColor.a = clampedAlpha;
+            shopColor.a = clampedAlpha;
             overlayImage.color = overlayColor;
             shopBg.color = shopColor;
             alpha += 0.1f;
@@ -684,9 +684,9 @@ public class ShopManager : MonoBehaviour
         alpha = 0.9f;
         for (int i = 0; i < 10; i++)
         {
-            float pos = Mathf.Clamp01(alpha);
-            overlayColor.a = pos;
-            shopColor.a = pos;
+            float clampedAlpha = Mathf.Clamp01(alpha);
+            overlayColor.a = clampedAlpha;
+            shopColor.a = clampedAlpha;
             overlayImage.color = overlayColor;
             shopBg.color = shopColor;
             alpha -= 0.1f;
