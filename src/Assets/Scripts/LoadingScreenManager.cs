@@ -18,7 +18,7 @@ public class LoadingScreenManager : MonoBehaviour {
 	private void Start()
 	{
 		// Ensures the device will not go to sleep.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 
 		logo = transform.GetChild(0).GetChild (0);
