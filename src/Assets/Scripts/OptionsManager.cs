@@ -674,9 +674,9 @@ public class OptionsManager : MonoBehaviour
 		{
 			float clampA = Mathf.Clamp01(alpha);
 
-            Color errorColor = CreditsPanel.GetComponent<Image>().color;
-            errorColor.a = clampA;
-            CreditsPanel.GetComponent<Image>().color = errorColor;
+            Color creditsColor = CreditsPanel.GetComponent<Image>().color;
+            creditsColor.a = clampA;
+            CreditsPanel.GetComponent<Image>().color = creditsColor;
 
             for (int h = 0; h < CreditsPanel.childCount; h++)
             {
@@ -716,9 +716,9 @@ public class OptionsManager : MonoBehaviour
         for (int x = 0; x < 10; x++)
         {
             float clampA = Mathf.Clamp01(alpha);
-            Color errorColor = CreditsPanel.GetComponent<Image>().color;
-            errorColor.a = clampA;
-            CreditsPanel.GetComponent<Image>().color = errorColor;
+            Color creditsColor = CreditsPanel.GetComponent<Image>().color;
+            creditsColor.a = clampA;
+            CreditsPanel.GetComponent<Image>().color = creditsColor;
 
             for (int h = 0; h < CreditsPanel.childCount; h++)
             {
@@ -785,13 +785,13 @@ public class OptionsManager : MonoBehaviour
 			txtColor.a = clampA;
 			leaderText.color = txtColor;
 			
-			Color noBtnColor = okBtn.color;
-			noBtnColor.a = clampA;
-			okBtn.color = noBtnColor;
+			Color okBtnColor = okBtn.color;
+			okBtnColor.a = clampA;
+			okBtn.color = okBtnColor;
 			
-			Color noTxtColor = oktext.color;
-			noTxtColor.a = clampA;
-			oktext.color = noTxtColor;
+			Color okTxtColor = oktext.color;
+			okTxtColor.a = clampA;
+			oktext.color = okTxtColor;
 			
 			alpha += 0.1f;
 			
@@ -819,13 +819,13 @@ public class OptionsManager : MonoBehaviour
 			txtColor.a = clampA;
 			leaderText.color = txtColor;
 			
-			Color noBtnColor = okBtn.color;
-			noBtnColor.a = clampA;
-			okBtn.color = noBtnColor;
+			Color okBtnColor = okBtn.color;
+			okBtnColor.a = clampA;
+			okBtn.color = okBtnColor;
 			
-			Color noTxtColor = oktext.color;
-			noTxtColor.a = clampA;
-			oktext.color = noTxtColor;
+			Color okTxtColor = oktext.color;
+			okTxtColor.a = clampA;
+			oktext.color = okTxtColor;
 			
 			alpha -= 0.1f;
 			
