@@ -302,7 +302,7 @@ public class OptionsManager : MonoBehaviour
 	IEnumerator HideOptions()
 	{
 		Color bgColor = optionsBgTransform.GetComponent<Image>().color;
-		Color inputModeColor = SubMenuButton.GetComponent<Image>().color;
+		Color subMenuColor = SubMenuButton.GetComponent<Image>().color;
 		Color languageColor = languageButton.GetComponent<Image>().color;
 		Color optionsCloseColor = optionsCloseButton.GetComponent<Image>().color;
 		Color quitColor = quitButton.GetComponent<Image>().color;
@@ -314,13 +314,13 @@ public class OptionsManager : MonoBehaviour
 		{
 			float clampA = Mathf.Clamp01(alpha);
 			bgColor.a = clampA;
-			inputModeColor.a = clampA;
+			subMenuColor.a = clampA;
 			languageColor.a = clampA;
 			optionsCloseColor.a = clampA;
 			quitColor.a = clampA;
 
 			optionsBgTransform.GetComponent<Image>().color = bgColor;
-			SubMenuButton.GetComponent<Image>().color = inputModeColor;
+			SubMenuButton.GetComponent<Image>().color = subMenuColor;
 			languageButton.GetComponent<Image>().color = languageColor;
 			optionsCloseButton.GetComponent<Image>().color = optionsCloseColor;
 			quitButton.GetComponent<Image>().color = quitColor;
@@ -362,13 +362,13 @@ public class OptionsManager : MonoBehaviour
 
 		gameObject.SetActive(false);
 
-		inputModeColor.a = 1;
+		subMenuColor.a = 1;
 		languageColor.a = 1f;
 		optionsCloseColor.a = 1f;
 		quitColor.a = 1;
 		
 		optionsCloseButton.GetComponent<Image>().color = optionsCloseColor;
-		SubMenuButton.GetComponent<Image>().color = inputModeColor;
+		SubMenuButton.GetComponent<Image>().color = subMenuColor;
 		languageButton.GetComponent<Image>().color = languageColor;
 		quitButton.GetComponent<Image>().color = quitColor;
 
