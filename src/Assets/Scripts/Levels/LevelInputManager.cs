@@ -2683,9 +2683,9 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
                                             childColor.a = a;
                                             subChildPanel.GetComponent<Image>().color = childColor;
 
-                                            Color text = subChildPanel.GetChild(0).GetComponent<Text>().color;
-                                            text.a = a;
-                                            subChildPanel.GetChild(0).GetComponent<Text>().color = text;
+                                            Color textColor = subChildPanel.GetChild(0).GetComponent<Text>().color;
+                                            textColor.a = a;
+                                            subChildPanel.GetChild(0).GetComponent<Text>().color = textColor;
                                         }
                                     }
                                     break;
