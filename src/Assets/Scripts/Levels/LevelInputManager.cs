@@ -2550,8 +2550,7 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
                 levelController.CurrentLevel.StarCount = this.starCount;
             }
 
-            float tmpTime = levelController.CurrentLevel.TwoStarTime + 5.0f;
-            finalTime = (float)Math.Round((double)tmpTime, 1);
+            finalTime = (float)Math.Round(levelController.CurrentLevel.TwoStarTime + 5.0f, 1);
 
             //Set best time
             if (finalTime < levelController.CurrentLevel.BestTime || levelController.CurrentLevel.BestTime == 0.0f)
@@ -2601,7 +2600,7 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
             }
 
             //Calculate score
-            float tmpScore = difficultyValue * (float)this.starCount;
+            float tmpScore = difficultyValue * this.starCount;
 
             //Round down to the last 10
             baseScore = GameMethods.RoundTo10((int)tmpScore);
@@ -2609,7 +2608,7 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
             tmpScore += timeBonus;
             finalScore = GameMethods.RoundTo10((int)tmpScore);
 
-            finalTime = (float)Math.Round((double)this.timer, 1);
+            finalTime = (float)Math.Round(this.timer, 1);
 
             if (this.starCount > levelController.CurrentLevel.StarCount)
             {
