@@ -3,7 +3,7 @@ using UnityEngine;
 namespace Brirovex
 {
     /// <summary>
-    /// Класс включает функции для решения вопроса локализации
+    /// The class holds the functions that handle localization
     /// </summary>
     public static partial class LocalizationTools
     {

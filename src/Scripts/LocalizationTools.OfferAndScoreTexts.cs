@@ -5,7 +5,7 @@ using UnityEngine.UI;
 namespace Brirovex
 {
     /// <summary>
-    /// Glabal translators and language tools
+    /// Global translators and language tools
     /// </summary>
     public static partial class LocalizationTools
     {
