@@ -241,7 +241,7 @@ public class ButtonAnimator : MonoBehaviour, IPointerUpHandler, IPointerDownHand
 	}
 
     private AudioClip GetButtonAudio(ButtonAudioEffects soundEffect) {
-        string path = "Audio/ButtonPress/" + soundEffect.ToString() + string.Empty;
+        string path = "Audio/ButtonPress/" + soundEffect.ToString();
         return (AudioClip)Resources.Load(path, typeof(AudioClip));
     }
 }

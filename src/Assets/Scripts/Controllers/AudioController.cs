@@ -105,7 +105,7 @@ public class AudioController : MonoBehaviour {
 
     private AudioClip GetLevelClip() {
         LevelAudioClips clip = (LevelAudioClips)levelAudioId;
-        string path = "Audio/Background/" + clip.ToString() + string.Empty;
+        string path = "Audio/Background/" + clip.ToString();
         levelAudioId++;
         if (levelAudioId == 8) {
             levelAudioId = 0;
@@ -150,7 +150,7 @@ public class AudioController : MonoBehaviour {
         if (effectSource.isPlaying) {
             effectSource.Stop();
         }
-        string path = "Audio/ButtonPress/" + effect.ToString() + string.Empty;
+        string path = "Audio/ButtonPress/" + effect.ToString();
         AudioClip clip = (AudioClip)Resources.Load(path, typeof(AudioClip));
         effectSource.clip = clip;
         effectSource.volume = GameValues.SoundVolume;
