@@ -2918,7 +2918,7 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
     /// <param name="starId">Star Id</param>
     private IEnumerator AnimateStar(Transform starPanel, int starId)
     {
-        GameValues.AudioControllerRef.PlayEffect((AudioClip)Resources.Load("Audio/Stars/Star" + starId.ToString() + string.Empty, typeof(AudioClip)));
+        GameValues.AudioControllerRef.PlayEffect((AudioClip)Resources.Load("Audio/Stars/Star" + starId.ToString(), typeof(AudioClip)));
 
         RectTransform emptyStar = starPanel.GetChild(0).GetComponent<RectTransform>();
         RectTransform fullStar = starPanel.GetChild(1).GetComponent<RectTransform>();
