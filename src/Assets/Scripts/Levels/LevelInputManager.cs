@@ -2415,7 +2415,7 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
                         this.adForStar = null;
                     }
 
-                    StartCoroutine(HideAddForStar(starPanel.GetChild(4).GetComponent<RectTransform>()));
+                    StartCoroutine(HideAdForStar(starPanel.GetChild(4).GetComponent<RectTransform>()));
                 }
 
                 break;
@@ -2566,8 +2566,8 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
             Transform stars = this.FinishPanel.GetChild(2);
             StartCoroutine(AnimateStar(stars.GetChild(0), 1));
 
-            //Display add
-            this.adForStar = StartCoroutine(ShowAddForStar(stars.GetChild(4).GetComponent<RectTransform>()));
+            //Display ad
+            this.adForStar = StartCoroutine(ShowAdForStar(stars.GetChild(4).GetComponent<RectTransform>()));
         }
         else
         {
@@ -2879,10 +2879,10 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
             yield return new WaitForSeconds(0.3f);
         }
 
-        //Display add if we need three stars
+        //Display ad if we need three stars
         if (this.starCount < 3)
         {
-            this.adForStar = StartCoroutine(ShowAddForStar(starPanels.GetChild(4).GetComponent<RectTransform>()));
+            this.adForStar = StartCoroutine(ShowAdForStar(starPanels.GetChild(4).GetComponent<RectTransform>()));
         }
     }
 
@@ -3069,7 +3069,7 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
     /// <returns>Coroutine</returns>
     /// <param name="panelTransform">Ad start transition transform</param>
     /// <param name="zRotation">Ad start transition transform rotation</param>
-    private static IEnumerator ShowAddForStar(RectTransform panelTransform, float zRotation = 3.0f)
+    private static IEnumerator ShowAdForStar(RectTransform panelTransform, float zRotation = 3.0f)
     {
         yield return new WaitForSeconds(0.5f);
 
@@ -3156,7 +3156,7 @@ public class LevelInputManager : MonoBehaviour, IPointerUpHandler, IPointerDownH
     /// </summary>
     /// <returns>Coroutine</returns>
     /// <param name="panelTransform">Ad end transition transform</param>
-    private static IEnumerator HideAddForStar(RectTransform panelTransform)
+    private static IEnumerator HideAdForStar(RectTransform panelTransform)
     {
         yield return new WaitForSeconds(0.5f);
 
