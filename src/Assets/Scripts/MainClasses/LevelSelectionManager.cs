@@ -420,12 +420,12 @@ public class LevelSelectionManager : MonoBehaviour
         yield return new WaitForSeconds(1f);
         for (int i = 0; i < 10; i++)
         {
-            var a = Mathf.Clamp01(alpha);
-            var a90 = Mathf.Clamp(alpha, 0f, 0.9f);
-            titleColor.a = a;
-            textColor.a = a;
+            var contentAlpha = Mathf.Clamp01(alpha);
+            var backgroundAlpha = Mathf.Clamp(alpha, 0f, 0.9f);
+            titleColor.a = contentAlpha;
+            textColor.a = contentAlpha;
             var bgColor = AchievementPanel.GetComponent<Image>().color;
-            bgColor.a = a90;
+            bgColor.a = backgroundAlpha;
             AchievementPanel.GetComponent<Image>().color = bgColor;
             for (int z = 0; z < AchievementPanel.transform.childCount; z++)
             {
@@ -440,7 +440,7 @@ public class LevelSelectionManager : MonoBehaviour
                             case 0:
                                 var color = subChild.GetComponent<Image>().color;
 
-                                color.a = a;
+                                color.a = contentAlpha;
                                 subChild.GetComponent<Image>().color = color;
                                 break;
                             case 1:
@@ -462,12 +462,12 @@ public class LevelSelectionManager : MonoBehaviour
         alpha = 0.9f;
         for (int i = 0; i < 10; i++)
         {
-            var a = Mathf.Clamp01(alpha);
-            var a90 = Mathf.Clamp(alpha, 0f, 0.9f);
-            titleColor.a = a;
-            textColor.a = a;
+            var contentAlpha = Mathf.Clamp01(alpha);
+            var backgroundAlpha = Mathf.Clamp(alpha, 0f, 0.9f);
+            titleColor.a = contentAlpha;
+            textColor.a = contentAlpha;
             var bgColor = AchievementPanel.GetComponent<Image>().color;
-            bgColor.a = a90;
+            bgColor.a = backgroundAlpha;
             AchievementPanel.GetComponent<Image>().color = bgColor;
             for (int z = 0; z < AchievementPanel.transform.childCount; z++)
             {
@@ -482,7 +482,7 @@ public class LevelSelectionManager : MonoBehaviour
                             case 0:
                                 var color = subChild.GetComponent<Image>().color;
 
-                                color.a = a;
+                                color.a = contentAlpha;
                                 subChild.GetComponent<Image>().color = color;
                                 break;
                             case 1:
