@@ -388,15 +388,15 @@ public class LevelSelectionManager : MonoBehaviour
         StartCoroutine("SpinAchievementStar");
 
         var titleColor = AchievementPanel.transform.GetChild(0).GetComponent<Text>().color;
-        var text = AchievementPanel.transform.GetChild(1).GetChild(1).GetComponent<Text>();
-        var textColor = text.color;
+        var starCountText = AchievementPanel.transform.GetChild(1).GetChild(1).GetComponent<Text>();
+        var textColor = starCountText.color;
 
         var alpha = 0.1f;
 
         //100 stars achievement
         if (totalStars >= 100)
         {
-            text.text = "100";
+            starCountText.text = "100";
             var button = CategoryPanel.GetChild(4);
             button.GetChild(0).GetComponent<Button>().interactable = true;
             button.GetChild(1).gameObject.SetActive(true);
@@ -408,7 +408,7 @@ public class LevelSelectionManager : MonoBehaviour
         //200 stars achievement
         if (totalStars >= 200)
         {
-            text.text = "200";
+            starCountText.text = "200";
             var button = CategoryPanel.GetChild(5);
             button.GetChild(0).GetComponent<Button>().interactable = true;
             button.GetChild(1).gameObject.SetActive(true);
@@ -1198,8 +1198,8 @@ public class LevelSelectionManager : MonoBehaviour
                 button_trans.GetComponent<Button>().onClick.AddListener(() => LevelBtnClicked(level.Id));
             }
 
-            var text = control_obj.transform.GetChild(3).GetComponent<Text>();
-            text.text = levelId.ToString();
+            var levelNumberText = control_obj.transform.GetChild(3).GetComponent<Text>();
+            levelNumberText.text = levelId.ToString();
             levelId += 1;
         }
     }
