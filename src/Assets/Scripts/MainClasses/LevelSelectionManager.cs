@@ -364,11 +364,9 @@ public class LevelSelectionManager : MonoBehaviour
 
         yield return new WaitForFixedUpdate();
 
-        Coroutine lc = StartCoroutine("LoadCategories");
-        yield return lc;
+        yield return StartCoroutine("LoadCategories");
 
-        Coroutine lm = StartCoroutine("LoadMaps");
-        yield return lm;
+        yield return StartCoroutine("LoadMaps");
 
         yield return new WaitForFixedUpdate();
 
