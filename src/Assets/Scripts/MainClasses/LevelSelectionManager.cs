@@ -400,7 +400,7 @@ public class LevelSelectionManager : MonoBehaviour
             button.GetChild(1).gameObject.SetActive(true);
             button.GetChild(2).gameObject.SetActive(true);
             button.GetChild(3).gameObject.SetActive(false);
-            SqliteMethods.UnlockCategory(5);
+            SqliteMethods.UnlockCategory((int)Geometries.Cylinder);
         }
 
         //200 stars achievement
@@ -412,7 +412,7 @@ public class LevelSelectionManager : MonoBehaviour
             button.GetChild(1).gameObject.SetActive(true);
             button.GetChild(2).gameObject.SetActive(true);
             button.GetChild(3).gameObject.SetActive(false);
-            SqliteMethods.UnlockCategory(6);
+            SqliteMethods.UnlockCategory((int)Geometries.Sphere);
         }
 
         yield return new WaitForSeconds(1f);
