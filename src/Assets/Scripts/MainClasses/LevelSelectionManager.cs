@@ -804,8 +804,6 @@ public class LevelSelectionManager : MonoBehaviour
 
     private void SetCategoryStates()
     {
-        float width = Screen.width;
-
         state_6d = new Vector2(6720, CategoryPanel.anchoredPosition.y);
         state_1 = new Vector2(4800, CategoryPanel.anchoredPosition.y);
         state_2 = new Vector2(2880, CategoryPanel.anchoredPosition.y);
