@@ -1768,11 +1768,11 @@ public class LevelSelectionManager : MonoBehaviour
 
     private IEnumerator AnimateActiveLevels()
     {
-        List<int> array = new List<int>();
+        List<int> controlIndices = new List<int>();
 
         for (int i = 0; i < animatedControlList.Count; i++)
         {
-            array.Add(i);
+            controlIndices.Add(i);
         }
 
         yield return new WaitForSeconds(2f);
@@ -1780,27 +1780,27 @@ public class LevelSelectionManager : MonoBehaviour
         //Entire Cycle from all lvls
         while (true)
         {
-            List<int> numList = new List<int>();
+            List<int> cycleIndices = new List<int>();
 
             //create clone for every cycle
-            foreach (int num in array)
+            foreach (int controlIndex in controlIndices)
             {
-                numList.Add(num);
+                cycleIndices.Add(controlIndex);
             }
 
-            for (int i = 0; i < array.Count; i++)
+            for (int i = 0; i < controlIndices.Count; i++)
             {
                 //every level get a separate rdm animation
 
                 int index = 0;
-                if (numList.Count > 1)
+                if (cycleIndices.Count > 1)
                 {
-                    index = UnityEngine.Random.Range(0, numList.Count);
+                    index = UnityEngine.Random.Range(0, cycleIndices.Count);
                 }
 
-                int value = numList[index];
+                int controlIndex = cycleIndices[index];
 
-                Image img = animatedControlList[value];
+                Image img = animatedControlList[controlIndex];
 
                 Color imgColor = new Color(1f, 1f, 1f, 1f);
                 var imgScale = img.transform.localScale;
@@ -1884,11 +1884,11 @@ public class LevelSelectionManager : MonoBehaviour
                 }
 
                 //All cycles are done -> remove from list
-                numList.RemoveAt(index);
+                cycleIndices.RemoveAt(index);
                 yield return new WaitForFixedUpdate();
             }
 
-            if (array.Count == 1)
+            if (controlIndices.Count == 1)
             {
                 yield return new WaitForSeconds(3f);
             }
