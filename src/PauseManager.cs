@@ -82,7 +82,7 @@ public class PauseManager : MonoBehaviour {
 		InitInputMode();
 		InitPlayerColor();
 		InitLevelTimer();
-		InitAuio();
+		InitAudio();
 
 		inputModePosOut = inputModeTransform.anchoredPosition;
 		playerColorPosOut = playerColorTransform.anchoredPosition;
@@ -243,7 +243,7 @@ public class PauseManager : MonoBehaviour {
 
 	//--------------------------------------------
 
-	void InitAuio() {
+	void InitAudio() {
 		if (GameValues.MusicOn) {
 			musicButton.transform.GetChild(0).gameObject.SetActive(false);
 		} else {

@@ -50,7 +50,7 @@ public class OptionsManager : MonoBehaviour
 		languagesPosOut = languagesTransform.anchoredPosition;
 
 		InitFullIntro();
-		InitAuio();
+		InitAudio();
 		
 		Color gameObjColor = gameObject.GetComponent<Image>().color;
 		gameObjColor.a = 0;
@@ -477,7 +477,7 @@ public class OptionsManager : MonoBehaviour
 		languagesTransform.anchoredPosition = languagesPosOut;
 	}
 
-	void InitAuio()
+	void InitAudio()
 	{	
 		if(GameValues.MusicOn)
 		{
